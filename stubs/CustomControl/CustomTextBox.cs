@@ -1,0 +1,96 @@
+// Stand-in for the outside custom-control library, which can't be had here. Written from the
+// program's own callers: only the members that the forms use, doing the real checks.
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace CustomControl.Windows.Forms
+{
+    /// <summary>How an input that fails the check is treated.</summary>
+    public enum InputCheckedKind
+    {
+        Error
+    }
+
+    /// <summary>A text box for a number with a range, a number of decimals and leading zeros.</summary>
+    public class CustomTextBox : TextBox
+    {
+        private decimal _value;
+
+        public decimal MinValue { get; set; }
+        public decimal MaxValue { get; set; }
+        public int DecimalPlace { get; set; }
+        public bool UsedLimit { get; set; }
+        public int ZeroSuppressDegit { get; set; }
+        public InputCheckedKind CheckedKind { get; set; }
+
+        public bool bOutOfRange { get; private set; }
+        public string errorMessage { get; private set; } = "";
+        public string errorTitle { get; private set; } = "";
+
+        public decimal Value
+        {
+            get { return _value; }
+            set
+            {
+                _value = value;
+                Text = Format(value);
+            }
+        }
+
+        /// <summary>
+        /// Reads the text as a number. Empty text is no error; a non-number, or a number outside
+        /// MinValue..MaxValue when UsedLimit is set, is; otherwise Value takes it and the text is
+        /// written back in the box's own format.
+        /// </summary>
+        public void Sanitize()
+        {
+            bOutOfRange = false;
+            if (Text.Trim().Length == 0)
+            {
+                return;
+            }
+            decimal number;
+            if (!decimal.TryParse(Text.Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out number)
+                || (UsedLimit && (number < MinValue || number > MaxValue)))
+            {
+                bOutOfRange = true;
+                errorTitle = "Input Error";
+                errorMessage = string.Format("Enter a number from {0} to {1}.", Format(MinValue), Format(MaxValue));
+                return;
+            }
+            Value = Math.Round(number, DecimalPlace);
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            Sanitize();
+            base.OnValidating(e);
+        }
+
+        private string Format(decimal number)
+        {
+            string text = Math.Abs(number).ToString("F" + DecimalPlace, CultureInfo.CurrentCulture);
+            int sep = text.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, StringComparison.Ordinal);
+            int digits = sep < 0 ? text.Length : sep;
+            if (digits < ZeroSuppressDegit)
+            {
+                text = new string('0', ZeroSuppressDegit - digits) + text;
+            }
+            return number < 0 ? "-" + text : text;
+        }
+    }
+
+    /// <summary>A multi-line text box; the form that owns it keeps lines and columns within the limits.</summary>
+    public class CustomMultiTextBox : TextBox
+    {
+        public int MaxLine { get; set; }
+        public int MaxColumn { get; set; }
+
+        public CustomMultiTextBox()
+        {
+            Multiline = true;
+        }
+    }
+}

@@ -239,9 +239,8 @@ namespace PC_Link
         {
             try
             {
-                // This reads the header path box, so the footer dialog opens from the header
-                // path's location.
-                LogoFileSelectDialog.InitialDirectory = Path.GetFullPath(LogoImageFile1Edit.Text);
+                // The footer dialog opens from the footer path's location.
+                LogoFileSelectDialog.InitialDirectory = Path.GetFullPath(LogoImageFile2Edit.Text);
             }
             catch (Exception)
             {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using EcrDataCtrl.Communication;
 using EcrDataCtrl.Format;
 using PC_Link.Properties;
-using CustomControl.Utility;
 
 //*************************************************************************************
 //      消費税情報設定処理

@@ -694,9 +694,9 @@ namespace PC_Link
             {
                 EcrDataCtrl.EcrError eError = EcrDataCtrl.EcrDataCtrl.saveXmlFile(this.m_file_LOGOTEXT, this._ecrSettingData.DataFolder + L_LogoText_FileName);
 
-                // Only CommonError counts as success here; any other source throws, which callers
+                // Only none_error counts as success here; any other source throws, which callers
                 // report as a save failure.
-                if (EcrDataCtrl.EcrError.ErrorSource.CommonError != eError.errSource)
+                if (EcrDataCtrl.EcrError.ErrorSource.none_error != eError.errSource)
                 {
                     throw new System.ApplicationException(eError.errStringForDeveloper);
                 }

@@ -6,15 +6,13 @@ using System.Xml.Serialization;
 using EcrDataCtrl;
 using EcrDataCtrl.Format;
 using EcrDataCtrl.Format.FileData;
-using EcrDataCtrl.Format.PktData;
-using EcrCustomContorlLibrary;
 
 namespace PC_Link
 {
     partial class MainForm : Form
     {
         /// <summary>
-        /// Any result whose source is not eXmlFile is raised as an exception, so callers must be
+        /// Any result whose source is not none_error is raised as an exception, so callers must be
         /// ready to catch it. No file is written when m_file_PLUEAN is null.
         /// </summary>
         private void savePluEanData()
@@ -22,7 +20,7 @@ namespace PC_Link
             if (m_file_PLUEAN != null)
             {
                 EcrError ecer = EcrDataCtrl.EcrDataCtrl.saveXmlFile2(m_file_PLUEAN, _ecrSettingData.DataFolder + L_PluEan_FileName);
-                if (ecer.errSource != EcrError.ErrorSource.eXmlFile)
+                if (ecer.errSource != EcrError.ErrorSource.none_error)
                 {
                     throw new ApplicationException(ecer.errStringForDeveloper);
                 }
@@ -58,12 +56,12 @@ namespace PC_Link
         }
 
         /// <summary>
-        /// When scale programming is off, the scale radio buttons are disabled but keep their
-        /// checked state. That state is still written back by PluEanUpdateCurrentData.
+        /// With scale country EU, the scale radio buttons are disabled but keep their checked
+        /// state. That state is still written back by PluEanUpdateCurrentData.
         /// </summary>
         private void setPluEanScale()
         {
-            if (_ecrSettingData.Data.ScalePrograming == ECR_ON_OFF.ECR_OFF)
+            if (_ecrSettingData.Data.ScalePrograming == Setting.CountrySelection.EU)
             {
                 PluEanScaleLabel.Enabled = false;
                 PluEanScaleInhibitBtn.Enabled = false;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 using EcrDataCtrl;
 using EcrDataCtrl.Format;
-using CustomControlLibrary;
 using System.Security.Permissions;
 
 using PC_Link.Properties;

@@ -84,7 +84,7 @@ namespace PC_Link
                 }
                 
                 EcrDataCtrl.EcrError err = EcrDataCtrl.EcrDataCtrl.saveXmlTable(m_table_TAX, _ecrSettingData.DataFolder + L_Tax_FileName);
-                if (EcrDataCtrl.EcrError.ErrorSource.ECRDATACTRL != err.errSource)
+                if (EcrDataCtrl.EcrError.ErrorSource.none_error != err.errSource)
                 {
                     throw new System.ApplicationException(err.errStringForDeveloper);
                 }

@@ -65,9 +65,9 @@ namespace PC_Link
             if (m_table_VATID != null)
             {
                 EcrDataCtrl.EcrError err = EcrDataCtrl.EcrDataCtrl.saveXmlTable(m_table_VATID, _ecrSettingData.DataFolder + L_VatID_FileName);
-                // Any error source other than ECRDATACTRL is treated as a failed save and thrown
+                // Any error source other than none_error is treated as a failed save and thrown
                 // to the caller.
-                if (EcrDataCtrl.EcrError.ErrorSource.ECRDATACTRL != err.errSource)
+                if (EcrDataCtrl.EcrError.ErrorSource.none_error != err.errSource)
                 {
                     throw new System.ApplicationException(err.errStringForDeveloper);
                 }

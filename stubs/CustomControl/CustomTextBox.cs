@@ -16,8 +16,6 @@ namespace CustomControl.Windows.Forms
     /// <summary>A text box for a number with a range, a number of decimals and leading zeros.</summary>
     public class CustomTextBox : TextBox
     {
-        private decimal _value;
-
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
         public int DecimalPlace { get; set; }
@@ -29,14 +27,15 @@ namespace CustomControl.Windows.Forms
         public string errorMessage { get; private set; } = "";
         public string errorTitle { get; private set; } = "";
 
+        /// <summary>The number in the box; 0 while the box holds no number.</summary>
         public decimal Value
         {
-            get { return _value; }
-            set
+            get
             {
-                _value = value;
-                Text = Format(value);
+                decimal number;
+                return TryParse(out number) ? number : 0;
             }
+            set { Text = Format(value); }
         }
 
         /// <summary>
@@ -52,8 +51,7 @@ namespace CustomControl.Windows.Forms
                 return;
             }
             decimal number;
-            if (!decimal.TryParse(Text.Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out number)
-                || (UsedLimit && (number < MinValue || number > MaxValue)))
+            if (!TryParse(out number) || (UsedLimit && (number < MinValue || number > MaxValue)))
             {
                 bOutOfRange = true;
                 errorTitle = "Input Error";
@@ -67,6 +65,11 @@ namespace CustomControl.Windows.Forms
         {
             Sanitize();
             base.OnValidating(e);
+        }
+
+        private bool TryParse(out decimal number)
+        {
+            return decimal.TryParse(Text.Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out number);
         }
 
         private string Format(decimal number)

@@ -1,0 +1,83 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EcrDataCtrl.Format;
+using EcrDataCtrl.Format.FileData;
+using Xunit;
+
+namespace PC_Link.Tests
+{
+    public class DeptTests
+    {
+        private static string[] Codes(ListView list)
+        {
+            return list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+        }
+
+        [Fact]
+        public void Start_LoadsSettingsAndDataIntoSevenTabs()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Settings(s => { s.PluPrice = 2; s.ScalePrograming = Setting.CountrySelection.Others; });
+                FILE dept = EcrDataCtrl.EcrDataCtrl.createEcrFile2(1, 1, new byte[] { 1, 3, 4 });
+                ((R_Depatment_2)dept.Block[0].Record[0]).dept_code.Value = 7;
+                ((R_Depatment_2)dept.Block[0].Record[0]).text.name.Value = "BREAD";
+                ((R_Depatment_2)dept.Block[0].Record[0]).preset.group_no.Value = 1;
+                EcrDataCtrl.EcrDataCtrl.saveXmlFile2(dept, Path.Combine(h.DataFolder, "DEPT.xml"));
+
+                MainForm form = h.Start();
+
+                TabControl tabs = h.Get<TabControl>("OperationSelectTabCtrl");
+                Assert.Equal(new[] { "DEPT", "PLU/EAN", "LOGO", "LOGO TEXT", "TAX", "VAT ID", "ALL RAM" },
+                    tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
+                Assert.Equal(new[] { "07" }, Codes(h.Get<ListView>("DeptList")));
+                Assert.Equal("BREAD", h.Get<TextBox>("DeptTextEdit").Text);
+                Assert.Equal(2, h.Get<SettingData>("_ecrSettingData").Data.PluPrice);
+                Assert.Equal(h.DataFolder, h.Get<SettingData>("_ecrSettingData").DataFolder);
+                Assert.Empty(h.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void Departments_AreAddedEditedDeletedAndKeptInDeptXml()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Start();
+                h.Type("CodeEdit", "5").Click("menu_NewRecord_Click");
+                h.Type("CodeEdit", "3").Click("menu_NewRecord_Click");
+                h.Type("CodeEdit", "9").Click("ctxmenu_DeptNewRecord_Click");
+                ListView list = h.Get<ListView>("DeptList");
+                Assert.Equal(new[] { "03", "05", "09" }, Codes(list));
+
+                list.Items[1].Selected = true;
+                h.Get<TextBox>("DeptTextEdit").Text = "MILK";
+                h.Get<TextBox>("DeptPriceEdit").Text = "12.5";
+                h.Get<CheckBox>("DeptTax2ChkBox").Checked = true;
+                h.Answer(f => { ((ListBox)f.Controls.Find("GroupNoList", true)[0]).SelectedIndex = 4; ((Button)f.Controls.Find("OKBtn", true)[0]).PerformClick(); })
+                    .Click("DeptGroupNoListBtn_Click");
+                Assert.Equal("05", h.Get<TextBox>("DeptGroupNoEdit").Text);
+                h.Click("DeptCodeNextBtn_Click");
+                Assert.Equal("09", h.Get<Button>("DeptCodeSetBtn").Text);
+                h.Click("DeptCodePrevBtn_Click");
+                Assert.Equal("12.50", h.Get<TextBox>("DeptPriceEdit").Text);
+
+                list.Items[2].Selected = true;
+                h.Answer(DialogResult.Yes).Click("menu_DeleteRecord_Click");
+                Assert.Equal(new[] { "03", "05" }, Codes(list));
+                h.Exit();
+
+                FILE saved = EcrDataCtrl.EcrDataCtrl.loadXmlFile2(1, Path.Combine(h.DataFolder, "DEPT.xml"), out _);
+                R_Depatment_2 milk = (R_Depatment_2)saved.Block[0].Record[1];
+                Assert.Equal("MILK", milk.text.name.Value);
+                Assert.Equal(1250u, milk.price.price.Value);
+                Assert.Equal(FileDataEnum.Answer.fixation, milk.preset.program_tax.taxable2.Value);
+                Assert.Equal(5, milk.preset.group_no.Value);
+
+                h.Start();
+                Assert.Equal(new[] { "03", "05" }, Codes(h.Get<ListView>("DeptList")));
+            }
+        }
+    }
+}

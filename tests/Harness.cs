@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PC_Link.Tests
+{
+    /// <summary>
+    /// Starts MainForm as Program.Main does, with the data folder, the register and the SD cards
+    /// in a temporary directory, and answers the modal dialogs that the program opens.
+    /// </summary>
+    public class Harness : IDisposable
+    {
+        public readonly string Root = Path.Combine(Path.GetTempPath(), "pclink-test-" + Guid.NewGuid().ToString("N"));
+        public string DataFolder { get { return Path.Combine(Root, "data"); } }
+        public string Register { get { return Path.Combine(Root, "ecr", "COM1"); } }
+        public string Cards { get { return Path.Combine(Root, "sd"); } }
+
+        /// <summary>Every dialog answered so far: its caption and, for message boxes, its text.</summary>
+        public readonly List<string> Dialogs = new List<string>();
+        private readonly Queue<Action<Form>> _answers = new Queue<Action<Form>>();
+        private readonly Timer _timer = new Timer();
+        public MainForm Form;
+
+        static Harness()
+        {
+            // Controls would otherwise install a synchronization context whose queue no message
+            // loop drains, and the test runner's own continuations would wait on it for ever.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+        }
+
+        public Harness()
+        {
+            Directory.CreateDirectory(DataFolder);
+            Directory.CreateDirectory(Register);
+            Directory.CreateDirectory(Cards);
+            Environment.SetEnvironmentVariable("ECR_STANDIN_DIR", Path.Combine(Root, "ecr"));
+            Environment.SetEnvironmentVariable("SDCARD_STANDIN_DIR", Cards);
+            Assert.True(Env.CreateTempFolder());
+            Settings(s => { });
+            _timer.Interval = 20;
+            _timer.Tick += AnswerOpenDialog;
+            _timer.Start();
+        }
+
+        /// <summary>Writes setting421.xml for the next start, with the data folder in Root.</summary>
+        public void Settings(Action<Setting> change)
+        {
+            SettingData settings = new SettingData();
+            settings.DataFolder = DataFolder;
+            change(settings.Data);
+            Assert.True(settings.Save());
+        }
+
+        public MainForm Start()
+        {
+            Form = new MainForm();
+            Form.Show();
+            Application.DoEvents();
+            return Form;
+        }
+
+        /// <summary>Closes the form as the user does; the program saves its data on the way.</summary>
+        public void Exit()
+        {
+            Form.Close();
+            Application.DoEvents();
+            Form = null;
+        }
+
+        /// <summary>Queues the answer to the next modal dialog.</summary>
+        public Harness Answer(Action<Form> answer)
+        {
+            _answers.Enqueue(answer);
+            return this;
+        }
+
+        public Harness Answer(DialogResult result)
+        {
+            return Answer(f => f.DialogResult = result);
+        }
+
+        /// <summary>Queues a code dialog answer: the code typed, then OK.</summary>
+        public Harness Type(string box, string text, string button = "OKBtn")
+        {
+            return Answer(f =>
+            {
+                Control edit = f.Controls.Find(box, true)[0];
+                edit.Text = text;
+                edit.Focus();
+                ((Button)f.Controls.Find(button, true)[0]).PerformClick();
+            });
+        }
+
+        private void AnswerOpenDialog(object sender, EventArgs e)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+            if (dialog == null)
+            {
+                return;
+            }
+            FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            Dialogs.Add(dialog.Text + (text == null ? "" : ": " + text.GetValue(dialog)));
+            if (_answers.Count == 0)
+            {
+                dialog.DialogResult = DialogResult.Cancel;
+                return;
+            }
+            _answers.Dequeue()(dialog);
+        }
+
+        /// <summary>Runs a private handler of the main form, as its control or menu would.</summary>
+        public void Click(string handler)
+        {
+            Invoke(Form, handler, null, EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        public static object Invoke(object target, string method, params object[] args)
+        {
+            MethodInfo m = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            try
+            {
+                return m.Invoke(target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        public T Get<T>(string name)
+        {
+            return (T)Field(Form, name);
+        }
+
+        public static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+        }
+
+        public void Dispose()
+        {
+            if (Form != null)
+            {
+                typeof(MainForm).GetField("_forceExit", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, true);
+                Form.Close();
+                Form.Dispose();
+            }
+            _timer.Stop();
+            _timer.Dispose();
+            Directory.Delete(Root, true);
+        }
+    }
+}

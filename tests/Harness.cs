@@ -25,6 +25,7 @@ namespace PC_Link.Tests
         public readonly List<string> Dialogs = new List<string>();
         private readonly Queue<Action<Form>> _answers = new Queue<Action<Form>>();
         private readonly Timer _timer = new Timer();
+        private bool _answering;
         public MainForm Form;
 
         static Harness()
@@ -97,21 +98,22 @@ namespace PC_Link.Tests
             });
         }
 
+        /// <summary>
+        /// Answers the top open dialog outside the timer's tick, so that a dialog the answer opens
+        /// in turn is answered too; a dialog already closing is left alone.
+        /// </summary>
         private void AnswerOpenDialog(object sender, EventArgs e)
         {
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-            if (dialog == null)
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None);
+            if (dialog == null || _answering)
             {
                 return;
             }
             FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             Dialogs.Add(dialog.Text + (text == null ? "" : ": " + text.GetValue(dialog)));
-            if (_answers.Count == 0)
-            {
-                dialog.DialogResult = DialogResult.Cancel;
-                return;
-            }
-            _answers.Dequeue()(dialog);
+            Action<Form> answer = _answers.Count == 0 ? (f => f.DialogResult = DialogResult.Cancel) : _answers.Dequeue();
+            _answering = true;
+            dialog.BeginInvoke((Action)(() => { _answering = false; answer(dialog); }));
         }
 
         /// <summary>Runs a private handler of the main form, as its control or menu would.</summary>

@@ -9,11 +9,6 @@ namespace PC_Link.Tests
 {
     public class DeptTests
     {
-        private static string[] Codes(ListView list)
-        {
-            return list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
-        }
-
         [Fact]
         public void Start_LoadsSettingsAndDataIntoSevenTabs()
         {
@@ -31,7 +26,7 @@ namespace PC_Link.Tests
                 TabControl tabs = h.Get<TabControl>("OperationSelectTabCtrl");
                 Assert.Equal(new[] { "DEPT", "PLU/EAN", "LOGO", "LOGO TEXT", "TAX", "VAT ID", "ALL RAM" },
                     tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
-                Assert.Equal(new[] { "07" }, Codes(h.Get<ListView>("DeptList")));
+                Assert.Equal(new[] { "07" }, Harness.Column(0, h.Get<ListView>("DeptList")));
                 Assert.Equal("BREAD", h.Get<TextBox>("DeptTextEdit").Text);
                 Assert.Equal(2, h.Get<SettingData>("_ecrSettingData").Data.PluPrice);
                 Assert.Equal(h.DataFolder, h.Get<SettingData>("_ecrSettingData").DataFolder);
@@ -49,7 +44,7 @@ namespace PC_Link.Tests
                 h.Type("CodeEdit", "3").Click("menu_NewRecord_Click");
                 h.Type("CodeEdit", "9").Click("ctxmenu_DeptNewRecord_Click");
                 ListView list = h.Get<ListView>("DeptList");
-                Assert.Equal(new[] { "03", "05", "09" }, Codes(list));
+                Assert.Equal(new[] { "03", "05", "09" }, Harness.Column(0, list));
 
                 list.Items[1].Selected = true;
                 h.Get<TextBox>("DeptTextEdit").Text = "MILK";
@@ -65,7 +60,7 @@ namespace PC_Link.Tests
 
                 list.Items[2].Selected = true;
                 h.Answer(DialogResult.Yes).Click("menu_DeleteRecord_Click");
-                Assert.Equal(new[] { "03", "05" }, Codes(list));
+                Assert.Equal(new[] { "03", "05" }, Harness.Column(0, list));
                 h.Exit();
 
                 FILE saved = EcrDataCtrl.EcrDataCtrl.loadXmlFile2(1, Path.Combine(h.DataFolder, "DEPT.xml"), out _);
@@ -76,7 +71,7 @@ namespace PC_Link.Tests
                 Assert.Equal(5, milk.preset.group_no.Value);
 
                 h.Start();
-                Assert.Equal(new[] { "03", "05" }, Codes(h.Get<ListView>("DeptList")));
+                Assert.Equal(new[] { "03", "05" }, Harness.Column(0, h.Get<ListView>("DeptList")));
             }
         }
     }

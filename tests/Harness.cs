@@ -136,6 +136,12 @@ namespace PC_Link.Tests
             }
         }
 
+        /// <summary>The texts of one column of a list, top to bottom.</summary>
+        public static string[] Column(int column, ListView list)
+        {
+            return list.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray();
+        }
+
         public T Get<T>(string name)
         {
             return (T)Field(Form, name);

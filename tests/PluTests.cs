@@ -9,11 +9,6 @@ namespace PC_Link.Tests
 {
     public class PluTests
     {
-        private static string[] Codes(ListView list)
-        {
-            return list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
-        }
-
         private static void ShowPluTab(Harness h)
         {
             h.Get<TabControl>("OperationSelectTabCtrl").SelectedIndex = 1;
@@ -30,7 +25,7 @@ namespace PC_Link.Tests
                 h.Type("CodeEdit", "123").Click("ctxmenu_PluEanNewRecord_Click");
                 h.Type("CodeEdit", "12345678").Click("menu_NewRecord_Click");
                 ListView list = h.Get<ListView>("PluEanList");
-                Assert.Equal(new[] { "00123", "4901234567894", "12345678" }, Codes(list));
+                Assert.Equal(new[] { "00123", "4901234567894", "12345678" }, Harness.Column(0, list));
                 Assert.Equal("P.00000000000123", list.Items[0].SubItems[1].Text);
                 Assert.False(h.Get<Control>("PluEanScaleCompulsoryBtn").Enabled);
                 Assert.False(h.Get<Control>("PluEanPrice2Edit").Enabled);
@@ -56,7 +51,7 @@ namespace PC_Link.Tests
                 Assert.Equal(FileDataEnum.Sign.minus, apple.preset.program_tax.sign.Value);
 
                 h.Start();
-                Assert.Equal(new[] { "4901234567894", "12345678" }, Codes(h.Get<ListView>("PluEanList")));
+                Assert.Equal(new[] { "4901234567894", "12345678" }, Harness.Column(0, h.Get<ListView>("PluEanList")));
                 Assert.Equal("-1.99", h.Get<ListView>("PluEanList").Items[1].SubItems[2].Text);
             }
         }
@@ -92,7 +87,7 @@ namespace PC_Link.Tests
                 h.Type("CodeEdit", "77").Click("menu_NewRecord_Click");
                 h.Type("CodeEdit", "77").Answer(DialogResult.OK).Answer(DialogResult.Cancel).Click("menu_NewRecord_Click");
 
-                Assert.Equal(new[] { "00077" }, Codes(h.Get<ListView>("PluEanList")));
+                Assert.Equal(new[] { "00077" }, Harness.Column(0, h.Get<ListView>("PluEanList")));
                 Assert.Contains(h.Dialogs, d => d.EndsWith(Properties.Resources.ERR_PLUEAN_LABEL_UNDEFINED));
                 Assert.Contains(h.Dialogs, d => d.EndsWith(Properties.Resources.ERR_PLUEAN_EXIST));
             }

@@ -18,11 +18,6 @@ namespace PC_Link.Tests
             }
         }
 
-        private static string[] Names(ListView list)
-        {
-            return list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
-        }
-
         [Fact]
         public void DepartmentsAndPluEan_AreSentAndReceived()
         {
@@ -33,10 +28,10 @@ namespace PC_Link.Tests
                 h.Click("DeptSendBtn_Click");
                 h.Get<TextBox>("DeptTextEdit").Text = "CHANGED";
                 h.Get<ListView>("DeptList").Items[0].Selected = true;
-                Assert.Equal("CHANGED", Names(h.Get<ListView>("DeptList"))[2]);
+                Assert.Equal("CHANGED", Harness.Column(1, h.Get<ListView>("DeptList"))[2]);
 
                 h.Click("menu_Receive_Click");
-                Assert.Equal(new[] { "DPT.01", "DPT.02", "DPT.03" }, Names(h.Get<ListView>("DeptList")));
+                Assert.Equal(new[] { "DPT.01", "DPT.02", "DPT.03" }, Harness.Column(1, h.Get<ListView>("DeptList")));
 
                 h.Get<TabControl>("OperationSelectTabCtrl").SelectedIndex = 1;
                 h.Type("CodeEdit", "42").Click("menu_NewRecord_Click");
@@ -123,7 +118,7 @@ namespace PC_Link.Tests
                 h.Get<TextBox>("RestoreFileEdit").Text = backup;
                 h.Click("RestoreBtn_Click");
                 h.Click("DeptReceiveBtn_Click");
-                Assert.Equal("DPT.01", Names(h.Get<ListView>("DeptList"))[0]);
+                Assert.Equal("DPT.01", Harness.Column(1, h.Get<ListView>("DeptList"))[0]);
 
                 File.WriteAllText(backup, "not a backup");
                 h.Click("RestoreBtn_Click");

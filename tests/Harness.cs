@@ -26,6 +26,7 @@ namespace PC_Link.Tests
         private readonly Queue<Action<Form>> _answers = new Queue<Action<Form>>();
         private readonly Timer _timer = new Timer();
         private bool _answering;
+        private Form _closing;
         public MainForm Form;
 
         static Harness()
@@ -100,11 +101,15 @@ namespace PC_Link.Tests
 
         /// <summary>
         /// Answers the top open dialog outside the timer's tick, so that a dialog the answer opens
-        /// in turn is answered too; a dialog already closing is left alone.
+        /// in turn is answered too; a dialog that an answer is closing is left alone until it hides.
         /// </summary>
         private void AnswerOpenDialog(object sender, EventArgs e)
         {
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None);
+            if (_closing != null && !_closing.Visible)
+            {
+                _closing = null;
+            }
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != _closing);
             if (dialog == null || _answering)
             {
                 return;
@@ -113,7 +118,15 @@ namespace PC_Link.Tests
             Dialogs.Add(dialog.Text + (text == null ? "" : ": " + text.GetValue(dialog)));
             Action<Form> answer = _answers.Count == 0 ? (f => f.DialogResult = DialogResult.Cancel) : _answers.Dequeue();
             _answering = true;
-            dialog.BeginInvoke((Action)(() => { _answering = false; answer(dialog); }));
+            dialog.BeginInvoke((Action)(() =>
+            {
+                _answering = false;
+                answer(dialog);
+                if (dialog.DialogResult != DialogResult.None)
+                {
+                    _closing = dialog;
+                }
+            }));
         }
 
         /// <summary>Runs a private handler of the main form, as its control or menu would.</summary>

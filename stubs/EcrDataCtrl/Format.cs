@@ -10,10 +10,16 @@ namespace EcrDataCtrl.Format
     {
     }
 
-    /// <summary>One field of a record or table.</summary>
+    /// <summary>One field of a record or table. An array is copied in, as the field holds its own bytes.</summary>
     public class Item<T>
     {
-        public T Value;
+        private T _value;
+
+        public T Value
+        {
+            get { return _value; }
+            set { _value = value is Array ? (T)((Array)(object)value).Clone() : value; }
+        }
     }
 
     /// <summary>Register file numbers.</summary>

@@ -22,7 +22,7 @@ namespace EcrDataCtrl.Format
                 return t.IsValueType ? Activator.CreateInstance(t) : null;
             }
             object obj = Activator.CreateInstance(t);
-            foreach (FieldInfo f in t.GetFields())
+            foreach (FieldInfo f in Fields(t))
             {
                 f.SetValue(obj, Blank(f.FieldType));
             }
@@ -47,6 +47,12 @@ namespace EcrDataCtrl.Format
             return Read(doc.DocumentElement, TypeNamed(doc.DocumentElement.Name));
         }
 
+        /// <summary>The fields that hold a record's data, in declaration order.</summary>
+        private static FieldInfo[] Fields(Type t)
+        {
+            return t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+        }
+
         private static bool IsLeaf(Type t)
         {
             return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(byte[]);
@@ -55,7 +61,7 @@ namespace EcrDataCtrl.Format
         /// <summary>Classes with one plain field, such as Item, are written as that field's text.</summary>
         private static FieldInfo SingleLeaf(Type t)
         {
-            FieldInfo[] fields = t.GetFields();
+            FieldInfo[] fields = Fields(t);
             return (fields.Length == 1 && IsLeaf(fields[0].FieldType)) ? fields[0] : null;
         }
 
@@ -95,7 +101,7 @@ namespace EcrDataCtrl.Format
             }
             else
             {
-                foreach (FieldInfo f in t.GetFields())
+                foreach (FieldInfo f in Fields(t))
                 {
                     Write(w, f.Name, f.GetValue(value), f.FieldType);
                 }
@@ -133,7 +139,7 @@ namespace EcrDataCtrl.Format
             }
             foreach (XmlElement child in children)
             {
-                FieldInfo f = t.GetField(child.Name);
+                FieldInfo f = t.GetField(child.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                 if (f == null)
                 {
                     throw new FormatException("Unknown element " + child.Name + " in " + t.Name);

@@ -1238,6 +1238,7 @@ namespace PC_Link
             0,
             0});
             this.PluEanCondimmentTableNoNumUpDown.Name = "PluEanCondimmentTableNoNumUpDown";
+            this.PluEanCondimmentTableNoNumUpDown.Validating += new System.ComponentModel.CancelEventHandler(this.PluEanCondimmentTableNoNumUpDown_Validating);
             // 
             // PluEanGroupNoLabel
             // 

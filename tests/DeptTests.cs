@@ -74,5 +74,28 @@ namespace PC_Link.Tests
                 Assert.Equal(new[] { "03", "05" }, Harness.Column(0, h.Get<ListView>("DeptList")));
             }
         }
+
+        [Fact]
+        public void DeptCodeDialog_RefusesDuplicatesAndCodesOutside1To99_AndJumpFindsTheNearestCode()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Start();
+                foreach (string code in new[] { "3", "5", "9" })
+                {
+                    h.Type("CodeEdit", code).Click("menu_NewRecord_Click");
+                }
+                h.Type("CodeEdit", "5").Answer(DialogResult.OK).Answer(DialogResult.Cancel).Click("menu_NewRecord_Click");
+                h.Type("CodeEdit", "0").Answer(DialogResult.OK).Answer(DialogResult.Cancel).Click("menu_NewRecord_Click");
+                Assert.Equal(new[] { "03", "05", "09" }, Harness.Column(0, h.Get<ListView>("DeptList")));
+                Assert.EndsWith(Properties.Resources.ERR_DEPT_EXIST, h.Dialogs[4]);
+                Assert.EndsWith("1 to 99.", h.Dialogs[7]);
+
+                h.Type("CodeEdit", "8").Click("DeptCodeSetBtn_Click");
+                Assert.Equal("05", h.Get<Button>("DeptCodeSetBtn").Text);
+                h.Type("CodeEdit", "1").Click("DeptCodeSetBtn_Click");
+                Assert.Equal("03", h.Get<Button>("DeptCodeSetBtn").Text);
+            }
+        }
     }
 }

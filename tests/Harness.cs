@@ -87,7 +87,7 @@ namespace PC_Link.Tests
             return Answer(f => f.DialogResult = result);
         }
 
-        /// <summary>Queues a code dialog answer: the code typed, then OK.</summary>
+        /// <summary>Queues a code dialog answer: the code typed, focus leaving the box, then OK.</summary>
         public Harness Type(string box, string text, string button = "OKBtn")
         {
             return Answer(f =>
@@ -95,6 +95,7 @@ namespace PC_Link.Tests
                 Control edit = f.Controls.Find(box, true)[0];
                 edit.Text = text;
                 edit.Focus();
+                f.ValidateChildren();
                 ((Button)f.Controls.Find(button, true)[0]).PerformClick();
             });
         }

@@ -72,6 +72,10 @@ namespace PC_Link.Tests
 
                 h.Start();
                 Assert.Equal(new[] { "03", "05" }, Harness.Column(0, h.Get<ListView>("DeptList")));
+                h.Answer(DialogResult.Yes).Click("menu_DeleteRecord_Click");
+                h.Answer(DialogResult.Yes).Click("menu_DeleteRecord_Click");
+                h.Exit();
+                Assert.False(File.Exists(Path.Combine(h.DataFolder, "DEPT.xml")));
             }
         }
 

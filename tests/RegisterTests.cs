@@ -40,10 +40,13 @@ namespace PC_Link.Tests
                 FILE held = EcrDataCtrl.EcrDataCtrl.loadXmlFile2(17, Path.Combine(h.Register, "FILE17.xml"), out _);
                 Assert.Equal(new ulong[] { 43 }, held.Block[0].Record.Cast<R_PluEan_2>().Select(r => r.plu_code.Value).ToArray());
 
+                h.Get<TextBox>("PluEanPrice2Edit").Text = "5.00";
                 h.Click("PluEanSendBtn_Click");
                 h.Answer(DialogResult.Yes).Click("menu_DeleteRecord_Click");
                 h.Click("PluEanReceiveBtn_Click");
                 Assert.Equal(2, h.Get<ListView>("PluEanList").Items.Count);
+                h.Get<ListView>("PluEanList").Items[1].Selected = true;
+                Assert.Equal("0.00", h.Get<TextBox>("PluEanPrice2Edit").Text);
                 Assert.DoesNotContain(h.Dialogs, d => d.Contains("error occurred"));
             }
         }

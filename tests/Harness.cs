@@ -101,8 +101,9 @@ namespace PC_Link.Tests
         }
 
         /// <summary>
-        /// Answers the top open dialog outside the timer's tick, so that a dialog the answer opens
-        /// in turn is answered too; a dialog that an answer is closing is left alone until it hides.
+        /// Answers the top open dialog outside the timer's tick, through the main form that outlives
+        /// it, so that a dialog the answer opens in turn is answered too; a dialog that an answer is
+        /// closing is left alone until it hides.
         /// </summary>
         private void AnswerOpenDialog(object sender, EventArgs e)
         {
@@ -119,7 +120,7 @@ namespace PC_Link.Tests
             Dialogs.Add(dialog.Text + (text == null ? "" : ": " + text.GetValue(dialog)));
             Action<Form> answer = _answers.Count == 0 ? (f => f.DialogResult = DialogResult.Cancel) : _answers.Dequeue();
             _answering = true;
-            dialog.BeginInvoke((Action)(() =>
+            Form.BeginInvoke((Action)(() =>
             {
                 _answering = false;
                 answer(dialog);

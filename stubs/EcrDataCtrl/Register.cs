@@ -112,26 +112,19 @@ namespace EcrDataCtrl
             err = Communicate(folder =>
             {
                 string[] lines = File.ReadAllLines(path);
-                if (lines.Length == 0 || lines[0] != ALL_RAM_HEADER)
+                Dictionary<string, byte[]> memory;
+                try
+                {
+                    if (lines[0] != ALL_RAM_HEADER)
+                    {
+                        throw new FormatException();
+                    }
+                    memory = lines.Skip(1).Where(l => l.Length > 0).Select(l => l.Split('\t'))
+                        .ToDictionary(parts => Path.GetFileName(parts[0]), parts => Convert.FromBase64String(parts[1]));
+                }
+                catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
                 {
                     throw new RegisterError(4, path + " is not a backup file");
-                }
-                Dictionary<string, byte[]> memory = new Dictionary<string, byte[]>();
-                foreach (string line in lines.Skip(1).Where(l => l.Length > 0))
-                {
-                    string[] parts = line.Split('\t');
-                    if (parts.Length != 2 || parts[0] != Path.GetFileName(parts[0]))
-                    {
-                        throw new RegisterError(4, path + " is not a backup file");
-                    }
-                    try
-                    {
-                        memory[parts[0]] = Convert.FromBase64String(parts[1]);
-                    }
-                    catch (FormatException)
-                    {
-                        throw new RegisterError(4, path + " is not a backup file");
-                    }
                 }
                 foreach (string old in MemoryFiles(folder))
                 {

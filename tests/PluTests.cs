@@ -93,25 +93,36 @@ namespace PC_Link.Tests
             }
         }
 
+        private static void CheckAndSend(Form selectForm, params int[] rows)
+        {
+            ListView items = (ListView)selectForm.Controls.Find("SendItemList", true)[0];
+            foreach (int row in rows)
+            {
+                items.Items[row].Checked = true;
+            }
+            ((Button)selectForm.Controls.Find("SendSelectItemBtn", true)[0]).PerformClick();
+        }
+
         [Fact]
         public void SelectAndSend_SendsOnlyTheCheckedItems()
         {
             using (Harness h = new Harness())
             {
                 h.Start();
+                foreach (string code in new[] { "11", "22", "33" })
+                {
+                    h.Type("CodeEdit", code).Click("menu_NewRecord_Click");
+                }
+                h.Answer(f => CheckAndSend(f, 1)).Click("menu_SelectAndSend_Click");
                 ShowPluTab(h);
                 foreach (string code in new[] { "11", "22", "33" })
                 {
                     h.Type("CodeEdit", code).Click("menu_NewRecord_Click");
                 }
-                h.Answer(f =>
-                {
-                    ListView items = (ListView)f.Controls.Find("SendItemList", true)[0];
-                    items.Items[0].Checked = true;
-                    items.Items[2].Checked = true;
-                    ((Button)f.Controls.Find("SendSelectItemBtn", true)[0]).PerformClick();
-                }).Click("menu_SelectAndSend_Click");
+                h.Answer(f => CheckAndSend(f, 0, 2)).Click("menu_SelectAndSend_Click");
 
+                FILE dept = EcrDataCtrl.EcrDataCtrl.loadXmlFile2(1, Path.Combine(h.Register, "FILE1.xml"), out _);
+                Assert.Equal("DPT.22", ((R_Depatment_2)dept.Block[0].Record.Single()).text.name.Value);
                 FILE held = EcrDataCtrl.EcrDataCtrl.loadXmlFile2(17, Path.Combine(h.Register, "FILE17.xml"), out _);
                 Assert.Equal(new ulong[] { 11, 33 }, held.Block[0].Record.Cast<R_PluEan_2>().Select(r => r.plu_code.Value).ToArray());
                 Assert.Equal("P.00000000000033", ((R_PluEan_2)held.Block[0].Record[1]).text.name.Value);

@@ -15,13 +15,9 @@ namespace PC_Link.Tests
             using (Harness h = new Harness())
             {
                 h.Settings(s => { s.PluPrice = 2; s.ScalePrograming = Setting.CountrySelection.Others; });
-                FILE dept = EcrDataCtrl.EcrDataCtrl.createEcrFile2(1, 1, new byte[] { 1, 3, 4 });
-                ((R_Depatment_2)dept.Block[0].Record[0]).dept_code.Value = 7;
-                ((R_Depatment_2)dept.Block[0].Record[0]).text.name.Value = "BREAD";
-                ((R_Depatment_2)dept.Block[0].Record[0]).preset.group_no.Value = 1;
-                EcrDataCtrl.EcrDataCtrl.saveXmlFile2(dept, Path.Combine(h.DataFolder, "DEPT.xml"));
+                Harness.SaveDept(h.DataFolder, 7, "BREAD");
 
-                MainForm form = h.Start();
+                h.Start();
 
                 TabControl tabs = h.Get<TabControl>("OperationSelectTabCtrl");
                 Assert.Equal(new[] { "DEPT", "PLU/EAN", "LOGO", "LOGO TEXT", "TAX", "VAT ID", "ALL RAM" },
@@ -85,10 +81,7 @@ namespace PC_Link.Tests
             using (Harness h = new Harness())
             {
                 h.Start();
-                foreach (string code in new[] { "3", "5", "9" })
-                {
-                    h.Type("CodeEdit", code).Click("menu_NewRecord_Click");
-                }
+                h.NewRecords("3", "5", "9");
                 h.Type("CodeEdit", "5").Answer(DialogResult.OK).Answer(DialogResult.Cancel).Click("menu_NewRecord_Click");
                 h.Type("CodeEdit", "0").Answer(DialogResult.OK).Answer(DialogResult.Cancel).Click("menu_NewRecord_Click");
                 Assert.Equal(new[] { "03", "05", "09" }, Harness.Column(0, h.Get<ListView>("DeptList")));

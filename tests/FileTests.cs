@@ -10,14 +10,6 @@ namespace PC_Link.Tests
 {
     public class FileTests
     {
-        private static void SaveDept(string folder, byte code, string name)
-        {
-            FILE dept = EcrDataCtrl.EcrDataCtrl.createEcrFile2(1, 1, new byte[] { 1, 3, 4 });
-            ((R_Depatment_2)dept.Block[0].Record[0]).dept_code.Value = code;
-            ((R_Depatment_2)dept.Block[0].Record[0]).text.name.Value = name;
-            EcrDataCtrl.EcrDataCtrl.saveXmlFile2(dept, Path.Combine(folder, "DEPT.xml"));
-        }
-
         private static string Folder(string parent, string name)
         {
             return Directory.CreateDirectory(Path.Combine(parent, name)).FullName;
@@ -53,7 +45,7 @@ namespace PC_Link.Tests
             using (Harness h = new Harness())
             {
                 string other = Folder(h.Root, "other");
-                SaveDept(other, 5, "MILK");
+                Harness.SaveDept(other, 5, "MILK");
                 h.Start();
                 h.Answer(Choose(h, other)).Answer(DialogResult.Yes).Click("menu_Open_Click");
                 Assert.Equal(new[] { Properties.Resources.MSG_FOLDER_DATA_LOAD }, Messages(h));
@@ -69,7 +61,7 @@ namespace PC_Link.Tests
         {
             using (Harness h = new Harness())
             {
-                SaveDept(h.DataFolder, 7, "BREAD");
+                Harness.SaveDept(h.DataFolder, 7, "BREAD");
                 h.Start();
                 string empty = Folder(h.Root, "empty");
                 h.Answer(Choose(h, empty)).Click("menu_Open_Click");
@@ -86,7 +78,7 @@ namespace PC_Link.Tests
             {
                 Folder(h.Cards, "E");
                 Folder(h.Cards, "F");
-                SaveDept(h.DataFolder, 7, "BREAD");
+                Harness.SaveDept(h.DataFolder, 7, "BREAD");
                 h.Start();
                 h.Answer(f => { List(f, "DriveList").SelectedItem = "F"; Press(f, "NewFolderBtn"); })
                     .Type("FolderNameEdit", "SHOP_1")

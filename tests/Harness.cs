@@ -75,6 +75,26 @@ namespace PC_Link.Tests
             Form = null;
         }
 
+        /// <summary>Adds records with these codes through Record > New on the current tab.</summary>
+        public void NewRecords(params string[] codes)
+        {
+            foreach (string code in codes)
+            {
+                Type("CodeEdit", code).Click("menu_NewRecord_Click");
+            }
+        }
+
+        /// <summary>Writes a DEPT.xml holding one department into folder.</summary>
+        public static void SaveDept(string folder, byte code, string name)
+        {
+            EcrDataCtrl.Format.FILE dept = EcrDataCtrl.EcrDataCtrl.createEcrFile2(1, 1, new byte[] { 1, 3, 4 });
+            EcrDataCtrl.Format.FileData.R_Depatment_2 record = (EcrDataCtrl.Format.FileData.R_Depatment_2)dept.Block[0].Record[0];
+            record.dept_code.Value = code;
+            record.text.name.Value = name;
+            record.preset.group_no.Value = 1;
+            EcrDataCtrl.EcrDataCtrl.saveXmlFile2(dept, Path.Combine(folder, "DEPT.xml"));
+        }
+
         /// <summary>Queues the answer to the next modal dialog.</summary>
         public Harness Answer(Action<Form> answer)
         {

@@ -109,16 +109,10 @@ namespace PC_Link.Tests
             using (Harness h = new Harness())
             {
                 h.Start();
-                foreach (string code in new[] { "11", "22", "33" })
-                {
-                    h.Type("CodeEdit", code).Click("menu_NewRecord_Click");
-                }
+                h.NewRecords("11", "22", "33");
                 h.Answer(f => CheckAndSend(f, 1)).Click("menu_SelectAndSend_Click");
                 ShowPluTab(h);
-                foreach (string code in new[] { "11", "22", "33" })
-                {
-                    h.Type("CodeEdit", code).Click("menu_NewRecord_Click");
-                }
+                h.NewRecords("11", "22", "33");
                 h.Answer(f => CheckAndSend(f, 0, 2)).Click("menu_SelectAndSend_Click");
 
                 FILE dept = EcrDataCtrl.EcrDataCtrl.loadXmlFile2(1, Path.Combine(h.Register, "FILE1.xml"), out _);

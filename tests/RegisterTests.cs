@@ -10,21 +10,13 @@ namespace PC_Link.Tests
 {
     public class RegisterTests
     {
-        private static void AddDepartments(Harness h, params string[] codes)
-        {
-            foreach (string code in codes)
-            {
-                h.Type("CodeEdit", code).Click("menu_NewRecord_Click");
-            }
-        }
-
         [Fact]
         public void DepartmentsAndPluEan_AreSentAndReceived()
         {
             using (Harness h = new Harness())
             {
                 h.Start();
-                AddDepartments(h, "1", "2", "3");
+                h.NewRecords("1", "2", "3");
                 h.Click("DeptSendBtn_Click");
                 h.Get<TextBox>("DeptTextEdit").Text = "CHANGED";
                 h.Get<ListView>("DeptList").Items[0].Selected = true;
@@ -110,7 +102,7 @@ namespace PC_Link.Tests
             {
                 string backup = Path.Combine(h.Root, "backup.dat");
                 h.Start();
-                AddDepartments(h, "1");
+                h.NewRecords("1");
                 h.Click("DeptSendBtn_Click");
                 h.Get<TextBox>("BackupFileEdit").Text = backup;
                 h.Click("BackupBtn_Click");

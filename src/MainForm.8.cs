@@ -697,6 +697,7 @@ namespace PC_Link {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void PluEanMinusChkBox_CheckedChanged(object sender, System.EventArgs e) {
+            if (PluEanList.Items.Count == 0) { return; }
             // The list's price column is rebuilt from the first price, with a leading minus sign
             // when the minus box is checked.
             PluEanList.Items[_nCurrentPluEanListIndex].SubItems[2].Text = "";

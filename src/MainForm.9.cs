@@ -189,6 +189,7 @@ namespace PC_Link
               else
               {
                   _ecrSettingData.DataFolder = folderBrowserDialog1.SelectedPath;
+                  updateTabData();
                   saveAllTabData(true);
               }
               // Settings are saved only after a load or save succeeded; the failure path above

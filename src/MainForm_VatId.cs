@@ -91,7 +91,7 @@ namespace PC_Link
             // Not read
             if (m_table_VATID == null) { return; }
 
-            ((EcrDataCtrl.Format.TableData.T_VatId)(m_table_VATID.Data)).vat_id.Value = Convert.ToUInt64(VatIdEdit.Text);
+            ((EcrDataCtrl.Format.TableData.T_VatId)(m_table_VATID.Data)).vat_id.Value = Convert.ToUInt64(VatIdEdit.Value);
         }
         /// <summary>
         /// Event check for the validity of the input.
@@ -123,8 +123,7 @@ namespace PC_Link
         {
             try
             {
-                // Convert.ToUInt64 throws on empty or non-numeric text; the catch below shows the
-                // generic application error and nothing is sent.
+                // The box's value is read, so an empty box sends 0.
                 VatIdUpdateCurrentData();
 
                 EcrDataCtrl.EcrError err;

@@ -14,7 +14,7 @@ namespace PC_Link.Tests
         {
             using (Harness h = new Harness())
             {
-                h.Settings(s => { s.PluPrice = 2; s.ScalePrograming = Setting.CountrySelection.Others; });
+                h.Settings(s => { s.PluPrice = 2; s.ScalePrograming = Setting.CountrySelection.Others; s.Left = 100; s.Top = 80; s.Right = 900; s.Bottom = 680; });
                 Harness.SaveDept(h.DataFolder, 7, "BREAD");
 
                 h.Start();
@@ -26,6 +26,7 @@ namespace PC_Link.Tests
                 Assert.Equal("BREAD", h.Get<TextBox>("DeptTextEdit").Text);
                 Assert.Equal(2, h.Get<SettingData>("_ecrSettingData").Data.PluPrice);
                 Assert.Equal(h.DataFolder, h.Get<SettingData>("_ecrSettingData").DataFolder);
+                Assert.Equal(new System.Drawing.Point(100, 80), h.Form.Location);
                 Assert.Empty(h.Dialogs);
             }
         }

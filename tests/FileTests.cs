@@ -63,10 +63,11 @@ namespace PC_Link.Tests
             {
                 Harness.SaveDept(h.DataFolder, 7, "BREAD");
                 h.Start();
+                h.Get<TextBox>("DeptTextEdit").Text = "ROLLS";
                 string empty = Folder(h.Root, "empty");
                 h.Answer(Choose(h, empty)).Click("menu_Open_Click");
                 FILE written = EcrDataCtrl.EcrDataCtrl.loadXmlFile2(1, Path.Combine(empty, "DEPT.xml"), out _);
-                Assert.Equal("BREAD", ((R_Depatment_2)written.Block[0].Record[0]).text.name.Value);
+                Assert.Equal("ROLLS", ((R_Depatment_2)written.Block[0].Record[0]).text.name.Value);
                 Assert.Empty(Messages(h));
             }
         }

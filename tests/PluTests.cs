@@ -53,6 +53,14 @@ namespace PC_Link.Tests
                 h.Start();
                 Assert.Equal(new[] { "4901234567894", "12345678" }, Harness.Column(0, h.Get<ListView>("PluEanList")));
                 Assert.Equal("-1.99", h.Get<ListView>("PluEanList").Items[1].SubItems[2].Text);
+
+                ShowPluTab(h);
+                h.Get<ListView>("PluEanList").Items[0].Selected = true;
+                h.Answer(DialogResult.Yes).Click("menu_DeleteRecord_Click");
+                h.Answer(DialogResult.Yes).Click("menu_DeleteRecord_Click");
+                CheckBox minus = h.Get<CheckBox>("PluEanMinusChkBox");
+                minus.Checked = !minus.Checked;
+                Assert.Empty(h.Get<ListView>("PluEanList").Items);
             }
         }
 

@@ -92,6 +92,12 @@ namespace PC_Link.Tests
 
                 h.Start();
                 Assert.Equal("987", h.Get<TextBox>("VatIdEdit").Text);
+                h.Get<TabControl>("OperationSelectTabCtrl").SelectedIndex = 5;
+                h.Get<TextBox>("VatIdEdit").Text = "";
+                h.Exit();
+
+                h.Start();
+                Assert.Equal("0", h.Get<TextBox>("VatIdEdit").Text);
             }
         }
 

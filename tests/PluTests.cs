@@ -94,8 +94,10 @@ namespace PC_Link.Tests
                 h.Type("CodeEdit", "1234567").Answer(DialogResult.OK).Answer(DialogResult.Cancel).Click("menu_NewRecord_Click");
                 h.Type("CodeEdit", "77").Click("menu_NewRecord_Click");
                 h.Type("CodeEdit", "77").Answer(DialogResult.OK).Answer(DialogResult.Cancel).Click("menu_NewRecord_Click");
+                h.NewRecords("00001234567890", "00000001234567");
 
-                Assert.Equal(new[] { "00077" }, Harness.Column(0, h.Get<ListView>("PluEanList")));
+                Assert.Equal(new[] { 77ul, 2000000001234567ul, 5000001234567890ul },
+                    h.Get<FILE>("m_file_PLUEAN").Block[0].Record.Select(r => ((R_PluEan_2)r).plu_code.Value).ToArray());
                 Assert.Contains(h.Dialogs, d => d.EndsWith(Properties.Resources.ERR_PLUEAN_LABEL_UNDEFINED));
                 Assert.Contains(h.Dialogs, d => d.EndsWith(Properties.Resources.ERR_PLUEAN_EXIST));
             }

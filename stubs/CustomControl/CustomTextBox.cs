@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CustomControl.Windows.Forms
@@ -41,7 +42,7 @@ namespace CustomControl.Windows.Forms
         /// <summary>
         /// Reads the text as a number. Empty text is no error; a non-number, or a number outside
         /// MinValue..MaxValue when UsedLimit is set, is; otherwise Value takes it and the text is
-        /// written back in the box's own format.
+        /// written back in the box's own format, keeping the leading zeros that were typed.
         /// </summary>
         public void Sanitize()
         {
@@ -58,7 +59,9 @@ namespace CustomControl.Windows.Forms
                 errorMessage = string.Format("Enter a number from {0} to {1}.", Format(MinValue), Format(MaxValue));
                 return;
             }
-            Value = Math.Round(number, DecimalPlace);
+            string typed = Text.Trim();
+            int sep = typed.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, StringComparison.Ordinal);
+            Text = Format(Math.Round(number, DecimalPlace), (sep < 0 ? typed : typed.Substring(0, sep)).Count(char.IsDigit));
         }
 
         protected override void OnValidating(CancelEventArgs e)
@@ -72,14 +75,15 @@ namespace CustomControl.Windows.Forms
             return decimal.TryParse(Text.Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out number);
         }
 
-        private string Format(decimal number)
+        private string Format(decimal number, int typedDigits = 0)
         {
             string text = Math.Abs(number).ToString("F" + DecimalPlace, CultureInfo.CurrentCulture);
             int sep = text.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, StringComparison.Ordinal);
             int digits = sep < 0 ? text.Length : sep;
-            if (digits < ZeroSuppressDegit)
+            int width = Math.Max(ZeroSuppressDegit, typedDigits);
+            if (digits < width)
             {
-                text = new string('0', ZeroSuppressDegit - digits) + text;
+                text = new string('0', width - digits) + text;
             }
             return number < 0 ? "-" + text : text;
         }

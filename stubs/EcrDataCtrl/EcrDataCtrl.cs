@@ -12,9 +12,7 @@ namespace EcrDataCtrl
         public enum ErrorSource
         {
             none_error,
-            CommonError,
             eXmlFile,
-            ECRDATACTRL,
             ECR
         }
 

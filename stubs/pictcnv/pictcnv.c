@@ -2,8 +2,9 @@
  * pictcnv.c - stand-in for a piece of outside code (a bitmap-to-logo converter
  * library) that can't be had on this machine, written from its callers.
  *
- * Accepts a 360 x 130, 1 bit per pixel, uncompressed BMP, measures its print
- * duty on a 384-dot row (image centred, 12 blank dots each side) and, for
+ * Accepts a 360 x 130, 1 bit per pixel, uncompressed, bottom-up BMP with a
+ * Windows info header, measures its print duty on a 384-dot row (image
+ * centred, 12 blank dots each side) and, for
  * PictConvert, writes "<saveFile>.dat": 130 rows of 96 uppercase hex digits
  * (48 bytes, MSB = leftmost dot, 1 = black), top row first, with nothing
  * between the rows. The ini file and index are accepted and ignored.
@@ -76,10 +77,10 @@ static int load_logo(const char *bmpFile, unsigned char out[IMG_H][OUT_BYTES],
                      float *totalDuty, float *peakDuty)
 {
     unsigned char fh[14], ih[124], pal[8], row[SRC_STRIDE];
-    unsigned long biSize, offBits, compression = 0;
-    unsigned bitCount, palEntry;
+    unsigned long biSize, offBits, compression;
+    unsigned bitCount;
     long width, height;
-    int topDown, black[2], y, x, code = Success;
+    int black[2], y, x, code = Success;
     long fileSize, total = 0, peak = 0;
     char *path;
     FILE *f;
@@ -111,7 +112,7 @@ static int load_logo(const char *bmpFile, unsigned char out[IMG_H][OUT_BYTES],
     }
     offBits = rd32(fh + 10);
     biSize = rd32(ih);
-    if (biSize != 12 && (biSize < 40 || biSize > sizeof ih)) {
+    if (biSize < 40 || biSize > sizeof ih) {
         code = NotBitmapFile;
         goto done;
     }
@@ -119,18 +120,10 @@ static int load_logo(const char *bmpFile, unsigned char out[IMG_H][OUT_BYTES],
         code = NotBitmapFile;
         goto done;
     }
-    if (biSize == 12) {             /* old core header, 16-bit fields */
-        width = (long)rd16(ih + 4);
-        height = (long)(short)rd16(ih + 6);
-        bitCount = rd16(ih + 10);
-        palEntry = 3;
-    } else {
-        width = rds32(ih + 4);
-        height = rds32(ih + 8);
-        bitCount = rd16(ih + 14);
-        compression = rd32(ih + 16);
-        palEntry = 4;
-    }
+    width = rds32(ih + 4);
+    height = rds32(ih + 8);
+    bitCount = rd16(ih + 14);
+    compression = rd32(ih + 16);
     if (width <= 0 || height == 0) {
         code = NotBitmapFile;
         goto done;
@@ -140,15 +133,14 @@ static int load_logo(const char *bmpFile, unsigned char out[IMG_H][OUT_BYTES],
         code = NotSupportColor;
         goto done;
     }
-    topDown = height < 0;
-    if (width != IMG_W || (height != IMG_H && height != -IMG_H)) {
+    if (width != IMG_W || height != IMG_H) {
         code = NotSupportSize;
         goto done;
     }
 
     /* Palette follows the info header; pixel data must fit in the file. */
-    if (fread(pal, 1, 2 * palEntry, f) != 2 * palEntry ||
-        offBits < 14 + biSize + 2 * palEntry ||
+    if (fread(pal, 1, 8, f) != 8 ||
+        offBits < 14 + biSize + 8 ||
         (unsigned long)fileSize < offBits ||
         (unsigned long)fileSize - offBits < (unsigned long)SRC_STRIDE * IMG_H ||
         fseek(f, (long)offBits, SEEK_SET) != 0) {
@@ -157,11 +149,11 @@ static int load_logo(const char *bmpFile, unsigned char out[IMG_H][OUT_BYTES],
     }
     /* Palette entries are stored blue, green, red. */
     black[0] = is_dark(pal[2], pal[1], pal[0]);
-    black[1] = is_dark(pal[palEntry + 2], pal[palEntry + 1], pal[palEntry]);
+    black[1] = is_dark(pal[6], pal[5], pal[4]);
 
     memset(out, 0, (size_t)IMG_H * OUT_BYTES);
     for (y = 0; y < IMG_H; y++) {
-        int outRow = topDown ? y : IMG_H - 1 - y;
+        int outRow = IMG_H - 1 - y;
         long rowBlack = 0;
         if (fread(row, 1, SRC_STRIDE, f) != SRC_STRIDE) {
             code = NotBitmapFile;

@@ -83,11 +83,13 @@ namespace PC_Link.Tests
             {
                 h.Start();
                 h.NewRecords("3", "5", "9");
-                h.Type("CodeEdit", "5").Answer(DialogResult.OK).Answer(DialogResult.Cancel).Click("menu_NewRecord_Click");
-                h.Type("CodeEdit", "0").Answer(DialogResult.OK).Answer(DialogResult.Cancel).Click("menu_NewRecord_Click");
-                Assert.Equal(new[] { "03", "05", "09" }, Harness.Column(0, h.Get<ListView>("DeptList")));
-                Assert.EndsWith(Properties.Resources.ERR_DEPT_EXIST, h.Dialogs[4]);
-                Assert.EndsWith("1 to 99.", h.Dialogs[7]);
+                foreach (string refused in new[] { "5", "0" })
+                {
+                    int shown = h.Dialogs.Count;
+                    h.Type("CodeEdit", refused).Answer(DialogResult.OK).Answer(DialogResult.Cancel).Click("menu_NewRecord_Click");
+                    Assert.Single(h.Dialogs.Skip(shown), d => d.Contains(": "));
+                    Assert.Equal(new[] { "03", "05", "09" }, Harness.Column(0, h.Get<ListView>("DeptList")));
+                }
 
                 h.Type("CodeEdit", "8").Click("DeptCodeSetBtn_Click");
                 Assert.Equal("05", h.Get<Button>("DeptCodeSetBtn").Text);

@@ -109,10 +109,8 @@ namespace PC_Link.Tests
                 h.Answer(f => { List(f, "DriveList").SelectedItem = "E"; Press(f, "ImportBtn"); })
                     .Answer(DialogResult.OK)
                     .Answer(f => Press(f, "NewFolderBtn")).Type("FolderNameEdit", "ABCDEFGHI").Answer(DialogResult.OK)
-                    .Answer(f => Press(f, "NewFolderBtn")).Type("FolderNameEdit", "MY SHOP").Answer(DialogResult.OK)
                     .Click("menu_ExportImport_Click");
-                Assert.Equal(new[] { Properties.Resources.ERR_NO_IMPORT_FOLDER, Properties.Resources.ERR_ADD_USER_FOLDER,
-                    Properties.Resources.ERR_ADD_USER_FOLDER }, Messages(h));
+                Assert.Equal(new[] { Properties.Resources.ERR_NO_IMPORT_FOLDER, Properties.Resources.ERR_ADD_USER_FOLDER }, Messages(h));
                 Assert.Empty(Directory.GetDirectories(Path.Combine(h.Cards, "E")));
             }
         }

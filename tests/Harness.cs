@@ -20,6 +20,8 @@ namespace PC_Link.Tests
         public string DataFolder { get { return Path.Combine(Root, "data"); } }
         public string Register { get { return Path.Combine(Root, "ecr", "COM1"); } }
         public string Cards { get { return Path.Combine(Root, "sd"); } }
+        private readonly string _settingFile = Path.Combine(Env.GetTempFolder(), "setting421.xml");
+        private readonly byte[] _userSettings;
 
         /// <summary>Every dialog answered so far: its caption and, for message boxes, its text.</summary>
         public readonly List<string> Dialogs = new List<string>();
@@ -44,6 +46,7 @@ namespace PC_Link.Tests
             Environment.SetEnvironmentVariable("ECR_STANDIN_DIR", Path.Combine(Root, "ecr"));
             Environment.SetEnvironmentVariable("SDCARD_STANDIN_DIR", Cards);
             Assert.True(Env.CreateTempFolder());
+            _userSettings = File.Exists(_settingFile) ? File.ReadAllBytes(_settingFile) : null;
             Settings(s => { });
             _timer.Interval = 20;
             _timer.Tick += AnswerOpenDialog;
@@ -198,6 +201,9 @@ namespace PC_Link.Tests
             _timer.Stop();
             _timer.Dispose();
             Directory.Delete(Root, true);
+            // The user's own settings file is put back as it was found.
+            if (_userSettings == null) File.Delete(_settingFile);
+            else File.WriteAllBytes(_settingFile, _userSettings);
         }
     }
 }

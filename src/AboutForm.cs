@@ -17,7 +17,7 @@ namespace PC_Link
 
             Assembly myAssembly = Assembly.GetExecutingAssembly();
             Version myVersion = myAssembly.GetName().Version;
-            AboutVerLabel.Text = "Version 1.0.0.0";
+            AboutVerLabel.Text = "Version " + myVersion.ToString();
 
 
         }

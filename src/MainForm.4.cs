@@ -514,6 +514,7 @@ namespace PC_Link {
 					DeptList.Items[wMajorCodeIndex].EnsureVisible();
 				}
 			}
+			inputForm.Dispose();
 		}
 
 		/// <summary>

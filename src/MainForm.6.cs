@@ -674,7 +674,7 @@ namespace PC_Link
                 for (int count = 0; count < PluEanList.Items.Count; count++)
                 {
                     // The code is formatted and parsed again, which leaves the number unchanged.
-                    // It is compared as entered, without a label.
+                    // It keeps its label, as the dialog's code built by makePluEanCode does.
                     plu_code = Convert.ToUInt64(((R_PluEan_2)m_file_PLUEAN.Block[0].Record[count]).plu_code.Value.ToString("D16"));
                     // Both codes are cast to long before subtracting, so codes above long.MaxValue
                     // would give a wrong distance.
@@ -720,6 +720,7 @@ namespace PC_Link
                 }
                 
             }
+            idf.Dispose();
         }
 
         private void PluEanTextEdit_Leave(object sender, EventArgs e)

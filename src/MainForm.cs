@@ -511,11 +511,15 @@ namespace PC_Link
         #region API
 
         /// <summary>
-        /// wParam and lParam are declared as long, which is 64-bit in C#, while the native
-        /// parameters are pointer-sized.
+        /// wParam and lParam are pointer-sized, as the native parameters are.
         /// </summary>
         [DllImport("user32", EntryPoint = "SendMessage")]
-        private static extern int SendMessage(IntPtr hWnd, uint Msg, long wParam, long lParam);
+        private static extern int SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
+
+        private static int SendMessage(IntPtr hWnd, uint Msg, long wParam, long lParam)
+        {
+            return SendMessage(hWnd, Msg, new IntPtr(wParam), new IntPtr(lParam));
+        }
 
         #endregion API
 

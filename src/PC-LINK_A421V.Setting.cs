@@ -70,6 +70,7 @@ namespace PC_Link
             BaudRareComboBox.Items.Add(19200.ToString());
             BaudRareComboBox.Items.Add(38400.ToString());
             BaudRareComboBox.Items.Add(57600.ToString());
+            BaudRareComboBox.Items.Add(115200.ToString());
 
             // Any rate not listed here shows 4800.
             switch((int)orgData.Data.BaudRate)
@@ -279,7 +280,7 @@ namespace PC_Link
                 if (System.IO.File.Exists(strPath))
                 {
                     strPath = System.IO.Path.GetDirectoryName(strPath);
-                    return true;
+                    _editSettingData.DataFolder = strPath;
                 }
 
                 // フォルダ作成実行

@@ -48,6 +48,7 @@ namespace PC_Link
         public void resetDrive()
         {
             List<String> driveList = m_ecrCtrl.getSdcardDriveList();
+            DriveList.Items.Clear();
             foreach (String drive in driveList)
             {
                 DriveList.Items.Add(drive);
@@ -74,9 +75,11 @@ namespace PC_Link
             MakeSDCardFolderForm makeFolder = new MakeSDCardFolderForm();
 
             // フォルダ名入力画面を表示
-            if (makeFolder.ShowDialog() == DialogResult.OK)
+            DialogResult result = makeFolder.ShowDialog();
+            String newFolderName = makeFolder.strNewFolderName;
+            makeFolder.Dispose();
+            if (result == DialogResult.OK)
             {
-                String newFolderName = makeFolder.strNewFolderName;
                 // An invalid name and a failed create both show the same error, and the dialog
                 // stays open.
                 if (!m_ecrCtrl.isValidUserFolderName(selectDrive, newFolderName))

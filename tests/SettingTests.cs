@@ -22,12 +22,16 @@ namespace PC_Link.Tests
             {
                 File.WriteAllText(Path.Combine(h.Register, "PASSWORD"), "1234");
                 string newFolder = Path.Combine(h.Root, "data2");
-                string shownPassword = null;
+                Directory.CreateDirectory(newFolder);
+                File.WriteAllText(Path.Combine(newFolder, "notes.txt"), "");
+                h.Settings(s => s.BaudRate = 115200);
+                string shownPassword = null, shownBaudRate = null;
                 h.Start();
                 h.Answer(f =>
                 {
                     shownPassword = Find<TextBox>(f, "PassWord").Text;
-                    Find<TextBox>(f, "DataFolderEdit").Text = newFolder;
+                    shownBaudRate = Find<ComboBox>(f, "BaudRareComboBox").Text;
+                    Find<TextBox>(f, "DataFolderEdit").Text = Path.Combine(newFolder, "notes.txt");
                     Find<TextBox>(f, "TerminalNoEdit").Text = "7";
                     Find<TextBox>(f, "PassWord").Text = "1234";
                     Find<RadioButton>(f, "PluPrice3Btn").Checked = true;
@@ -36,6 +40,7 @@ namespace PC_Link.Tests
                 }).Answer(DialogResult.Yes).Click("menu_Setting_Click");
 
                 Assert.Equal("", shownPassword);
+                Assert.Equal("115200", shownBaudRate);
                 Assert.EndsWith(Properties.Resources.MSG_CHANGE_SETTING, h.Dialogs.Last());
                 h.Click("VatIdSendBtn_Click");
                 Assert.True(File.Exists(Path.Combine(h.Register, "TABLE234.xml")));
@@ -44,6 +49,7 @@ namespace PC_Link.Tests
                 SettingData saved = new SettingData();
                 Assert.True(saved.Load());
                 Assert.Equal(newFolder, saved.DataFolder);
+                Assert.Equal(115200, saved.Data.BaudRate);
                 Assert.Equal(7, saved.Data.TerminalNo);
                 Assert.Equal("1234", saved.Data.Password);
                 Assert.Equal(3, saved.Data.PluPrice);

@@ -8,7 +8,9 @@
  * Build: gcc -shared -fPIC -O2 -Wall -o libuser32.so user32.c
  */
 
-int SendMessage(void *hWnd, unsigned int msg, long long wParam, long long lParam)
+#include <stdint.h>
+
+int SendMessage(void *hWnd, unsigned int msg, intptr_t wParam, intptr_t lParam)
 {
     (void)hWnd;
     (void)msg;

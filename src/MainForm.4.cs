@@ -168,6 +168,7 @@ namespace PC_Link {
 				// load, so it does not save values back from the controls.
 				DeptList.Items[0].Selected = true;
 			}else{
+				DeptCodeSetBtn.Text = "";
 				DeptTextGBox.Enabled = false;
 				DeptPriceGBox.Enabled = false;
 				DeptTaxableGBox.Enabled = false;

@@ -130,6 +130,7 @@ namespace PC_Link
                 // empty upload.
                 this.m_file_DEPT = null;
 
+                this.DeptCodeSetBtn.Text = "";
                 this.DeptCodeSetBtn.Enabled = false;
                 this.DeptSendBtn.Enabled = false;
                 return;

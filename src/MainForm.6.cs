@@ -179,6 +179,7 @@ namespace PC_Link
             if (m_file_PLUEAN == null || m_file_PLUEAN.Block[0].Record.GetLength(0) == 0)
             {
                 // Pluが登録されていない
+                PluEanCodeSetBtn.Text = "";
                 PluEanTextGBox.Enabled = false;
                 PluEanPrice1GBox.Enabled = false;
                 PluEanProgramGBox.Enabled = false;

@@ -551,6 +551,7 @@ namespace PC_Link {
             // レコードが無くなった場合
             if (m_file_PLUEAN.Block[0].Record.Length == 0) {
                 m_file_PLUEAN = null;
+                PluEanCodeSetBtn.Text = "";
                 PluEanCodeSetBtn.Enabled = false;
                 PluEanSendBtn.Enabled = false;
                 return;

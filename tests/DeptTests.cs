@@ -71,6 +71,9 @@ namespace PC_Link.Tests
                 Assert.Equal(new[] { "03", "05" }, Harness.Column(0, h.Get<ListView>("DeptList")));
                 h.Answer(DialogResult.Yes).Click("menu_DeleteRecord_Click");
                 h.Answer(DialogResult.Yes).Click("menu_DeleteRecord_Click");
+                h.NewRecords("5");
+                Assert.Equal("DPT.05", h.Get<TextBox>("DeptTextEdit").Text);
+                h.Answer(DialogResult.Yes).Click("menu_DeleteRecord_Click");
                 h.Exit();
                 Assert.False(File.Exists(Path.Combine(h.DataFolder, "DEPT.xml")));
             }

@@ -53,6 +53,12 @@ namespace PC_Link.Tests
                 SettingData saved = new SettingData();
                 Assert.True(saved.Load());
                 Assert.Equal(other, saved.DataFolder);
+
+                string noDept = Folder(h.Root, "noDept");
+                EcrDataCtrl.EcrDataCtrl.saveXmlTable(EcrDataCtrl.EcrDataCtrl.createEcrTable(214), Path.Combine(noDept, "TAX.xml"));
+                h.Answer(Choose(h, noDept)).Answer(DialogResult.Yes).Click("menu_Open_Click");
+                h.NewRecords("5");
+                Assert.Equal("DPT.05", h.Get<TextBox>("DeptTextEdit").Text);
             }
         }
 

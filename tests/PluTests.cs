@@ -61,6 +61,8 @@ namespace PC_Link.Tests
                 CheckBox minus = h.Get<CheckBox>("PluEanMinusChkBox");
                 minus.Checked = !minus.Checked;
                 Assert.Empty(h.Get<ListView>("PluEanList").Items);
+                h.NewRecords("12345678");
+                Assert.Equal("P.00000012345678", h.Get<TextBox>("PluEanTextEdit").Text);
             }
         }
 

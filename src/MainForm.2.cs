@@ -88,11 +88,11 @@ namespace PC_Link
                 string strPath = LogoFileSelectDialog.FileName;
 
                 // The path box and preview only change after the file passes every check, so a
-                // rejected choice keeps the earlier valid logo on screen while disabling the
-                // header send.
+                // rejected choice keeps the earlier logo, and the header send again follows the
+                // path box.
                 if (File.Exists(strPath) == false || CheckLogoBitmap(strPath) == false || Bitmap2EcrData(strPath) == false)
                 {
-                    _headerLogoEnable = false;
+                    updateLogoImage1();
                     return;
                 }
                 LogoImageFile1Edit.Text = strPath;
@@ -253,7 +253,7 @@ namespace PC_Link
 
                 if (File.Exists(strPath) == false || CheckLogoBitmap(strPath) == false || Bitmap2EcrData(strPath) == false)
                 {
-                    _footerLogoEnable = false;
+                    updateLogoImage2();
                     return;
                 }
                 LogoImageFile2Edit.Text = strPath;

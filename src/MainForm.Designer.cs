@@ -60,8 +60,8 @@ namespace PC_Link
             this.DeptCommissionNoNumUpDown = new System.Windows.Forms.NumericUpDown();
             this.DeptPrintonClerkReportChkBox = new System.Windows.Forms.CheckBox();
             this.DeptPrintonClerkReportLabel = new System.Windows.Forms.Label();
-            this.DeptAgeVerifiCationChkBox = new System.Windows.Forms.CheckBox();
-            this.DeptAgeVerifiCationLabel = new System.Windows.Forms.Label();
+            this.DeptAgeVerificationChkBox = new System.Windows.Forms.CheckBox();
+            this.DeptAgeVerificationLabel = new System.Windows.Forms.Label();
             this.DeptGroupNoListBtn = new System.Windows.Forms.Button();
             this.DeptAmountETOpenChkBox = new System.Windows.Forms.CheckBox();
             this.DeptAmountETPresetChkBox = new System.Windows.Forms.CheckBox();
@@ -85,7 +85,7 @@ namespace PC_Link
             this.PluRecordMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.ctxmenu_PluEanSend = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.ctxmenu_PluEanNewResord = new System.Windows.Forms.ToolStripMenuItem();
+            this.ctxmenu_PluEanNewRecord = new System.Windows.Forms.ToolStripMenuItem();
             this.ctxmenu_PluEanDeleteRecord = new System.Windows.Forms.ToolStripMenuItem();
             this.PluEanPanel = new System.Windows.Forms.Panel();
             this.PluEanKpGBox = new System.Windows.Forms.GroupBox();
@@ -109,10 +109,10 @@ namespace PC_Link
             this.PluEanCondimentEntryCompulsoryBtn = new System.Windows.Forms.RadioButton();
             this.PluEanCondimentEntryNotCompulsoryBtn = new System.Windows.Forms.RadioButton();
             this.PluEanCondimentEntryLabel = new System.Windows.Forms.Label();
-            this.PluEanCondimmentTypePluChkBox = new System.Windows.Forms.CheckBox();
-            this.PluEanCondimmentTypePluLabel = new System.Windows.Forms.Label();
-            this.PluEanCondimmentTableNoLabel = new System.Windows.Forms.Label();
-            this.PluEanCondimmentTableNoNumUpDown = new System.Windows.Forms.NumericUpDown();
+            this.PluEanCondimentTypePluChkBox = new System.Windows.Forms.CheckBox();
+            this.PluEanCondimentTypePluLabel = new System.Windows.Forms.Label();
+            this.PluEanCondimentTableNoLabel = new System.Windows.Forms.Label();
+            this.PluEanCondimentTableNoNumUpDown = new System.Windows.Forms.NumericUpDown();
             this.PluEanGroupNoLabel = new System.Windows.Forms.Label();
             this.PluEanGroupNoNumUpDown = new System.Windows.Forms.NumericUpDown();
             this.PluEanScaleLabel = new System.Windows.Forms.Label();
@@ -139,7 +139,7 @@ namespace PC_Link
             this.PluEanAmountETLabel = new System.Windows.Forms.Label();
             this.label15 = new System.Windows.Forms.Label();
             this.PluEanTextGBox = new System.Windows.Forms.GroupBox();
-            this.PluEanPrice1GBox = new System.Windows.Forms.GroupBox();
+            this.PluEanPriceGBox = new System.Windows.Forms.GroupBox();
             this.PluEanMinusChkBox = new System.Windows.Forms.CheckBox();
             this.PluEanPrice3Label = new System.Windows.Forms.Label();
             this.PluEanPrice2Label = new System.Windows.Forms.Label();
@@ -346,7 +346,7 @@ namespace PC_Link
             this.button17 = new System.Windows.Forms.Button();
             this.textBox17 = new System.Windows.Forms.TextBox();
             this.button18 = new System.Windows.Forms.Button();
-            this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
+            this.DataFolderSelectDialog = new System.Windows.Forms.FolderBrowserDialog();
             this.LogoFileSelectDialog = new System.Windows.Forms.OpenFileDialog();
             this.BackupFileSelectDialog = new System.Windows.Forms.OpenFileDialog();
             this.RestoreFileSelectDialog = new System.Windows.Forms.OpenFileDialog();
@@ -383,7 +383,7 @@ namespace PC_Link
             this.PluEanProgramGBox.SuspendLayout();
             this.PluEanCondimentPnl.SuspendLayout();
             this.panel7.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.PluEanCondimmentTableNoNumUpDown)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PluEanCondimentTableNoNumUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PluEanGroupNoNumUpDown)).BeginInit();
             this.panel8.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PluEanBaseQtyNumUpDown)).BeginInit();
@@ -392,7 +392,7 @@ namespace PC_Link
             ((System.ComponentModel.ISupportInitialize)(this.PluEanTableNoNumUpDown)).BeginInit();
             this.PluPnlBox.SuspendLayout();
             this.PluEanTextGBox.SuspendLayout();
-            this.PluEanPrice1GBox.SuspendLayout();
+            this.PluEanPriceGBox.SuspendLayout();
             this.LogoTab.SuspendLayout();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.LogoImage2ImageBox)).BeginInit();
@@ -771,8 +771,8 @@ namespace PC_Link
             this.DeptProgramGBox.Controls.Add(this.DeptCommissionNoNumUpDown);
             this.DeptProgramGBox.Controls.Add(this.DeptPrintonClerkReportChkBox);
             this.DeptProgramGBox.Controls.Add(this.DeptPrintonClerkReportLabel);
-            this.DeptProgramGBox.Controls.Add(this.DeptAgeVerifiCationChkBox);
-            this.DeptProgramGBox.Controls.Add(this.DeptAgeVerifiCationLabel);
+            this.DeptProgramGBox.Controls.Add(this.DeptAgeVerificationChkBox);
+            this.DeptProgramGBox.Controls.Add(this.DeptAgeVerificationLabel);
             this.DeptProgramGBox.Controls.Add(this.DeptGroupNoEdit);
             this.DeptProgramGBox.Controls.Add(this.DeptHaloColumnEdit);
             this.DeptProgramGBox.Controls.Add(this.DeptGroupNoListBtn);
@@ -856,16 +856,16 @@ namespace PC_Link
             resources.ApplyResources(this.DeptPrintonClerkReportLabel, "DeptPrintonClerkReportLabel");
             this.DeptPrintonClerkReportLabel.Name = "DeptPrintonClerkReportLabel";
             // 
-            // DeptAgeVerifiCationChkBox
+            // DeptAgeVerificationChkBox
             // 
-            resources.ApplyResources(this.DeptAgeVerifiCationChkBox, "DeptAgeVerifiCationChkBox");
-            this.DeptAgeVerifiCationChkBox.Name = "DeptAgeVerifiCationChkBox";
-            this.DeptAgeVerifiCationChkBox.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.DeptAgeVerificationChkBox, "DeptAgeVerificationChkBox");
+            this.DeptAgeVerificationChkBox.Name = "DeptAgeVerificationChkBox";
+            this.DeptAgeVerificationChkBox.UseVisualStyleBackColor = true;
             // 
-            // DeptAgeVerifiCationLabel
+            // DeptAgeVerificationLabel
             // 
-            resources.ApplyResources(this.DeptAgeVerifiCationLabel, "DeptAgeVerifiCationLabel");
-            this.DeptAgeVerifiCationLabel.Name = "DeptAgeVerifiCationLabel";
+            resources.ApplyResources(this.DeptAgeVerificationLabel, "DeptAgeVerificationLabel");
+            this.DeptAgeVerificationLabel.Name = "DeptAgeVerificationLabel";
             // 
             // DeptGroupNoListBtn
             // 
@@ -1004,7 +1004,7 @@ namespace PC_Link
             this.PluRecordMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ctxmenu_PluEanSend,
             this.toolStripSeparator1,
-            this.ctxmenu_PluEanNewResord,
+            this.ctxmenu_PluEanNewRecord,
             this.ctxmenu_PluEanDeleteRecord});
             this.PluRecordMenu.Name = "contextMenuStrip1";
             resources.ApplyResources(this.PluRecordMenu, "PluRecordMenu");
@@ -1021,11 +1021,11 @@ namespace PC_Link
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             resources.ApplyResources(this.toolStripSeparator1, "toolStripSeparator1");
             // 
-            // ctxmenu_PluEanNewResord
+            // ctxmenu_PluEanNewRecord
             // 
-            this.ctxmenu_PluEanNewResord.Name = "ctxmenu_PluEanNewResord";
-            resources.ApplyResources(this.ctxmenu_PluEanNewResord, "ctxmenu_PluEanNewResord");
-            this.ctxmenu_PluEanNewResord.Click += new System.EventHandler(this.ctxmenu_PluEanNewRecord_Click);
+            this.ctxmenu_PluEanNewRecord.Name = "ctxmenu_PluEanNewRecord";
+            resources.ApplyResources(this.ctxmenu_PluEanNewRecord, "ctxmenu_PluEanNewRecord");
+            this.ctxmenu_PluEanNewRecord.Click += new System.EventHandler(this.ctxmenu_PluEanNewRecord_Click);
             // 
             // ctxmenu_PluEanDeleteRecord
             // 
@@ -1042,7 +1042,7 @@ namespace PC_Link
             this.PluEanPanel.Controls.Add(this.PluEanCodeSetBtn);
             this.PluEanPanel.Controls.Add(this.PluEanProgramGBox);
             this.PluEanPanel.Controls.Add(this.PluEanTextGBox);
-            this.PluEanPanel.Controls.Add(this.PluEanPrice1GBox);
+            this.PluEanPanel.Controls.Add(this.PluEanPriceGBox);
             this.PluEanPanel.Controls.Add(this.PluEanSendBtn);
             this.PluEanPanel.Controls.Add(this.PluEanReceiveBtn);
             this.PluEanPanel.Controls.Add(this.PluEanCodeSetLabel);
@@ -1180,10 +1180,10 @@ namespace PC_Link
             resources.ApplyResources(this.PluEanCondimentPnl, "PluEanCondimentPnl");
             this.PluEanCondimentPnl.Controls.Add(this.panel7);
             this.PluEanCondimentPnl.Controls.Add(this.PluEanCondimentEntryLabel);
-            this.PluEanCondimentPnl.Controls.Add(this.PluEanCondimmentTypePluChkBox);
-            this.PluEanCondimentPnl.Controls.Add(this.PluEanCondimmentTypePluLabel);
-            this.PluEanCondimentPnl.Controls.Add(this.PluEanCondimmentTableNoLabel);
-            this.PluEanCondimentPnl.Controls.Add(this.PluEanCondimmentTableNoNumUpDown);
+            this.PluEanCondimentPnl.Controls.Add(this.PluEanCondimentTypePluChkBox);
+            this.PluEanCondimentPnl.Controls.Add(this.PluEanCondimentTypePluLabel);
+            this.PluEanCondimentPnl.Controls.Add(this.PluEanCondimentTableNoLabel);
+            this.PluEanCondimentPnl.Controls.Add(this.PluEanCondimentTableNoNumUpDown);
             this.PluEanCondimentPnl.Name = "PluEanCondimentPnl";
             this.PluEanCondimentPnl.TabStop = true;
             // 
@@ -1213,32 +1213,32 @@ namespace PC_Link
             resources.ApplyResources(this.PluEanCondimentEntryLabel, "PluEanCondimentEntryLabel");
             this.PluEanCondimentEntryLabel.Name = "PluEanCondimentEntryLabel";
             // 
-            // PluEanCondimmentTypePluChkBox
+            // PluEanCondimentTypePluChkBox
             // 
-            resources.ApplyResources(this.PluEanCondimmentTypePluChkBox, "PluEanCondimmentTypePluChkBox");
-            this.PluEanCondimmentTypePluChkBox.Name = "PluEanCondimmentTypePluChkBox";
-            this.PluEanCondimmentTypePluChkBox.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.PluEanCondimentTypePluChkBox, "PluEanCondimentTypePluChkBox");
+            this.PluEanCondimentTypePluChkBox.Name = "PluEanCondimentTypePluChkBox";
+            this.PluEanCondimentTypePluChkBox.UseVisualStyleBackColor = true;
             // 
-            // PluEanCondimmentTypePluLabel
+            // PluEanCondimentTypePluLabel
             // 
-            resources.ApplyResources(this.PluEanCondimmentTypePluLabel, "PluEanCondimmentTypePluLabel");
-            this.PluEanCondimmentTypePluLabel.Name = "PluEanCondimmentTypePluLabel";
+            resources.ApplyResources(this.PluEanCondimentTypePluLabel, "PluEanCondimentTypePluLabel");
+            this.PluEanCondimentTypePluLabel.Name = "PluEanCondimentTypePluLabel";
             // 
-            // PluEanCondimmentTableNoLabel
+            // PluEanCondimentTableNoLabel
             // 
-            resources.ApplyResources(this.PluEanCondimmentTableNoLabel, "PluEanCondimmentTableNoLabel");
-            this.PluEanCondimmentTableNoLabel.Name = "PluEanCondimmentTableNoLabel";
+            resources.ApplyResources(this.PluEanCondimentTableNoLabel, "PluEanCondimentTableNoLabel");
+            this.PluEanCondimentTableNoLabel.Name = "PluEanCondimentTableNoLabel";
             // 
-            // PluEanCondimmentTableNoNumUpDown
+            // PluEanCondimentTableNoNumUpDown
             // 
-            resources.ApplyResources(this.PluEanCondimmentTableNoNumUpDown, "PluEanCondimmentTableNoNumUpDown");
-            this.PluEanCondimmentTableNoNumUpDown.Maximum = new decimal(new int[] {
+            resources.ApplyResources(this.PluEanCondimentTableNoNumUpDown, "PluEanCondimentTableNoNumUpDown");
+            this.PluEanCondimentTableNoNumUpDown.Maximum = new decimal(new int[] {
             99,
             0,
             0,
             0});
-            this.PluEanCondimmentTableNoNumUpDown.Name = "PluEanCondimmentTableNoNumUpDown";
-            this.PluEanCondimmentTableNoNumUpDown.Validating += new System.ComponentModel.CancelEventHandler(this.PluEanCondimmentTableNoNumUpDown_Validating);
+            this.PluEanCondimentTableNoNumUpDown.Name = "PluEanCondimentTableNoNumUpDown";
+            this.PluEanCondimentTableNoNumUpDown.Validating += new System.ComponentModel.CancelEventHandler(this.PluEanCondimentTableNoNumUpDown_Validating);
             // 
             // PluEanGroupNoLabel
             // 
@@ -1426,18 +1426,18 @@ namespace PC_Link
             this.PluEanTextGBox.Name = "PluEanTextGBox";
             this.PluEanTextGBox.TabStop = false;
             // 
-            // PluEanPrice1GBox
+            // PluEanPriceGBox
             // 
-            this.PluEanPrice1GBox.Controls.Add(this.PluEanMinusChkBox);
-            this.PluEanPrice1GBox.Controls.Add(this.PluEanPrice3Edit);
-            this.PluEanPrice1GBox.Controls.Add(this.PluEanPrice3Label);
-            this.PluEanPrice1GBox.Controls.Add(this.PluEanPrice2Edit);
-            this.PluEanPrice1GBox.Controls.Add(this.PluEanPrice2Label);
-            this.PluEanPrice1GBox.Controls.Add(this.PluEanPrice1Edit);
-            this.PluEanPrice1GBox.Controls.Add(this.PluEanPrice1Label);
-            resources.ApplyResources(this.PluEanPrice1GBox, "PluEanPrice1GBox");
-            this.PluEanPrice1GBox.Name = "PluEanPrice1GBox";
-            this.PluEanPrice1GBox.TabStop = false;
+            this.PluEanPriceGBox.Controls.Add(this.PluEanMinusChkBox);
+            this.PluEanPriceGBox.Controls.Add(this.PluEanPrice3Edit);
+            this.PluEanPriceGBox.Controls.Add(this.PluEanPrice3Label);
+            this.PluEanPriceGBox.Controls.Add(this.PluEanPrice2Edit);
+            this.PluEanPriceGBox.Controls.Add(this.PluEanPrice2Label);
+            this.PluEanPriceGBox.Controls.Add(this.PluEanPrice1Edit);
+            this.PluEanPriceGBox.Controls.Add(this.PluEanPrice1Label);
+            resources.ApplyResources(this.PluEanPriceGBox, "PluEanPriceGBox");
+            this.PluEanPriceGBox.Name = "PluEanPriceGBox";
+            this.PluEanPriceGBox.TabStop = false;
             // 
             // PluEanMinusChkBox
             // 
@@ -3225,7 +3225,7 @@ namespace PC_Link
             0,
             0,
             0});
-            this.VatIdEdit.Validating += new System.ComponentModel.CancelEventHandler(this.VadIdEdit_Validating);
+            this.VatIdEdit.Validating += new System.ComponentModel.CancelEventHandler(this.VatIdEdit_Validating);
             // 
             // MainForm
             // 
@@ -3276,7 +3276,7 @@ namespace PC_Link
             this.PluEanCondimentPnl.PerformLayout();
             this.panel7.ResumeLayout(false);
             this.panel7.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.PluEanCondimmentTableNoNumUpDown)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PluEanCondimentTableNoNumUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PluEanGroupNoNumUpDown)).EndInit();
             this.panel8.ResumeLayout(false);
             this.panel8.PerformLayout();
@@ -3289,8 +3289,8 @@ namespace PC_Link
             this.PluPnlBox.PerformLayout();
             this.PluEanTextGBox.ResumeLayout(false);
             this.PluEanTextGBox.PerformLayout();
-            this.PluEanPrice1GBox.ResumeLayout(false);
-            this.PluEanPrice1GBox.PerformLayout();
+            this.PluEanPriceGBox.ResumeLayout(false);
+            this.PluEanPriceGBox.PerformLayout();
             this.LogoTab.ResumeLayout(false);
             this.LogoTab.PerformLayout();
             this.groupBox1.ResumeLayout(false);

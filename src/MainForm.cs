@@ -134,13 +134,13 @@ namespace PC_Link
         private Label label10;
         private GroupBox PluEanProgramGBox;
         private Label label15;
-        private GroupBox PluEanPrice1GBox;
+        private GroupBox PluEanPriceGBox;
         private Label PluEanPrice1Label;
         private Button PluEanSendBtn;
         private Button PluEanReceiveBtn;
         private Label PluEanCodeSetLabel;
         private ContextMenuStrip PluRecordMenu;
-        private ToolStripMenuItem ctxmenu_PluEanNewResord;
+        private ToolStripMenuItem ctxmenu_PluEanNewRecord;
         private ToolStripMenuItem ctxmenu_PluEanDeleteRecord;
         private ToolStripMenuItem ctxmenu_PluEanSend;
         private ToolStripSeparator toolStripSeparator1;
@@ -380,7 +380,7 @@ namespace PC_Link
         private ColumnHeader columnHeader7;
         private CustomTextBox TaxLowerLimitEdit;
         private Label TaxNoBox;
-        private FolderBrowserDialog folderBrowserDialog1;
+        private FolderBrowserDialog DataFolderSelectDialog;
         private OpenFileDialog LogoFileSelectDialog;
         private Button BackupBtn;
         private OpenFileDialog BackupFileSelectDialog;
@@ -409,8 +409,8 @@ namespace PC_Link
         private RadioButton DeptReceiptTypeSingleBtn;
         private RadioButton DeptReceiptTypeDoubleBtn;
         private Label DeptReceiptTypeLabel;
-        private CheckBox DeptAgeVerifiCationChkBox;
-        private Label DeptAgeVerifiCationLabel;
+        private CheckBox DeptAgeVerificationChkBox;
+        private Label DeptAgeVerificationLabel;
         private RadioButton DeptSalesTypeSifBtn;
         private CheckBox DeptPrintonClerkReportChkBox;
         private Label DeptPrintonClerkReportLabel;
@@ -468,10 +468,10 @@ namespace PC_Link
         private RadioButton PluEanCondimentEntryCompulsoryBtn;
         private RadioButton PluEanCondimentEntryNotCompulsoryBtn;
         private Label PluEanCondimentEntryLabel;
-        private CheckBox PluEanCondimmentTypePluChkBox;
-        private Label PluEanCondimmentTypePluLabel;
-        private Label PluEanCondimmentTableNoLabel;
-        private NumericUpDown PluEanCondimmentTableNoNumUpDown;
+        private CheckBox PluEanCondimentTypePluChkBox;
+        private Label PluEanCondimentTypePluLabel;
+        private Label PluEanCondimentTableNoLabel;
+        private NumericUpDown PluEanCondimentTableNoNumUpDown;
 
         #endregion コントロール
 

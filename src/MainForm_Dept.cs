@@ -274,7 +274,7 @@ namespace PC_Link {
 					// when saving.
 					DeptAmountETOpenChkBox.Checked = ((((int)wData.preset.program.amount_entry_type.Value & 1) != 0) ? true : false);
 					DeptAmountETPresetChkBox.Checked = ((((int)wData.preset.program.amount_entry_type.Value & 2) != 0) ? true : false);
-					DeptAgeVerifiCationChkBox.Checked = ((((int)wData.preset.program.age_verification.Value & 1) != 0) ? true : false);
+					DeptAgeVerificationChkBox.Checked = ((((int)wData.preset.program.age_verification.Value & 1) != 0) ? true : false);
 
 					switch(wData.preset.program.item_type.Value) {
 					case EcrDataCtrl.Format.FileDataEnum.ItemType.Type_SalesNormal:
@@ -438,7 +438,7 @@ namespace PC_Link {
 				wData.preset.program.item_type.Value = (EcrDataCtrl.Format.FileDataEnum.ItemType)EcrDataCtrl.Format.FileDataEnum.ItemType.Type_SifOtherThanTools;
 			}
 
-			wData.preset.program.age_verification.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(DeptAgeVerifiCationChkBox.Checked ? 1 : 0);
+			wData.preset.program.age_verification.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(DeptAgeVerificationChkBox.Checked ? 1 : 0);
 
 			wData.preset.program.printing_on_clerk_z.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(DeptPrintonClerkReportChkBox.Checked ? 1 : 0);
 

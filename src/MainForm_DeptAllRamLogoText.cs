@@ -719,14 +719,14 @@ namespace PC_Link
             // Text lines are matched to records in order; lines beyond the record count are
             // ignored and missing lines become empty strings, so every record is always
             // overwritten.
-            System.IO.StringReader updataString = new System.IO.StringReader(this.LogoTextBox.Text);
+            System.IO.StringReader updateString = new System.IO.StringReader(this.LogoTextBox.Text);
 
             foreach (EcrDataCtrl.Format.IRECORD logoTextData_icd in this.m_file_LOGOTEXT.Block[0].Record)
             {
                 //タブＬｏｇｏＴｅｘｔの変更点を控え領域に反映
                 EcrDataCtrl.Format.FileData.R_LogoText logoTextData = (EcrDataCtrl.Format.FileData.R_LogoText)logoTextData_icd;
 
-                string line = updataString.ReadLine();
+                string line = updateString.ReadLine();
                 if (line == null)
                 {
                     line = "";

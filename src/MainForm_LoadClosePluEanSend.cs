@@ -143,8 +143,8 @@ namespace PC_Link {
             PluEanCommissionNoNumUpDown.Maximum = 9;
             PluEanBaseQtyNumUpDown.Minimum = 0;
             PluEanBaseQtyNumUpDown.Maximum = 99;
-            PluEanCondimmentTableNoNumUpDown.Minimum = 0;
-            PluEanCondimmentTableNoNumUpDown.Maximum = 99;
+            PluEanCondimentTableNoNumUpDown.Minimum = 0;
+            PluEanCondimentTableNoNumUpDown.Maximum = 99;
             PluEanGroupNoNumUpDown.Minimum = 0;
             PluEanGroupNoNumUpDown.Maximum = 99;
 

@@ -95,7 +95,7 @@ namespace PC_Link
                 }
                 // Focus moves to the first faulty field and its message is shown, so the user sees
                 // why the whole menu is greyed out.
-                setForcusToErrorCtrl();
+                setFocusToErrorCtrl();
 
                 return;
             }
@@ -123,14 +123,14 @@ namespace PC_Link
 
           if ( 0 != _ecrSettingData.DataFolder.Length )
           {
-              folderBrowserDialog1.SelectedPath = _ecrSettingData.DataFolder;
+              DataFolderSelectDialog.SelectedPath = _ecrSettingData.DataFolder;
           }
 
-          if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+          if (DataFolderSelectDialog.ShowDialog() == DialogResult.OK)
           {
               // Choosing the folder already in use does nothing, so data on screen is neither
               // reloaded nor saved over.
-              if ( _ecrSettingData.DataFolder == folderBrowserDialog1.SelectedPath )
+              if ( _ecrSettingData.DataFolder == DataFolderSelectDialog.SelectedPath )
               {
                   return;
               }
@@ -140,8 +140,8 @@ namespace PC_Link
                   // A dummy file is created and deleted to prove the chosen folder is writable
                   // before it becomes the data folder. Any failure leaves the setting unchanged
                   // and shows an error.
-                  File.Create(folderBrowserDialog1.SelectedPath + @"\PC-TOOL.dmy").Close();
-                  File.Delete(folderBrowserDialog1.SelectedPath + @"\PC-TOOL.dmy");
+                  File.Create(DataFolderSelectDialog.SelectedPath + @"\PC-TOOL.dmy").Close();
+                  File.Delete(DataFolderSelectDialog.SelectedPath + @"\PC-TOOL.dmy");
               }
               catch
               {
@@ -153,7 +153,7 @@ namespace PC_Link
               }
 
               //フォルダ内にxmlファイルが存在するかチェック
-              string[] filesname = System.IO.Directory.GetFiles(folderBrowserDialog1.SelectedPath, "*.xml");
+              string[] filesname = System.IO.Directory.GetFiles(DataFolderSelectDialog.SelectedPath, "*.xml");
               // With no XML files in the folder, the answer stays No, so the current screen data
               // is written into the new folder instead of loading anything.
               DialogResult dialogResult = DialogResult.No;
@@ -167,7 +167,7 @@ namespace PC_Link
 
               // The folder is set before loading, because the loading steps read from the data
               // folder.
-              _ecrSettingData.DataFolder = folderBrowserDialog1.SelectedPath;
+              _ecrSettingData.DataFolder = DataFolderSelectDialog.SelectedPath;
               if (dialogResult == DialogResult.Yes)
               {
                   try
@@ -188,7 +188,7 @@ namespace PC_Link
               }
               else
               {
-                  _ecrSettingData.DataFolder = folderBrowserDialog1.SelectedPath;
+                  _ecrSettingData.DataFolder = DataFolderSelectDialog.SelectedPath;
                   updateTabData();
                   saveAllTabData(true);
               }
@@ -652,7 +652,7 @@ namespace PC_Link
                     menu.Enabled = false;
                 }
 
-                setForcusToErrorCtrl();
+                setFocusToErrorCtrl();
 
                 return;
             }
@@ -743,7 +743,7 @@ namespace PC_Link
                 {
                     menu.Enabled = false;
                 }
-                setForcusToErrorCtrl();
+                setFocusToErrorCtrl();
 
                 return;
             }
@@ -942,7 +942,7 @@ namespace PC_Link
         /// <summary>
         /// エラー発生時にフォーカスを移動させます.
         /// </summary>
-        public void setForcusToErrorCtrl()
+        public void setFocusToErrorCtrl()
         {
             // Fields are checked in the same order as IsInputError, and only the first faulty one
             // gets focus and a message.

@@ -181,7 +181,7 @@ namespace PC_Link
                 // Pluが登録されていない
                 PluEanCodeSetBtn.Text = "";
                 PluEanTextGBox.Enabled = false;
-                PluEanPrice1GBox.Enabled = false;
+                PluEanPriceGBox.Enabled = false;
                 PluEanProgramGBox.Enabled = false;
                 PluEanTaxableGBox.Enabled = false;
                 PluEanKpGBox.Enabled = false;
@@ -221,7 +221,7 @@ namespace PC_Link
             {
                 // 再描画を一時停止する
                 SendMessage(PluEanTextGBox.Handle, WM_SETREDRAW, 0, 0);     // パネル毎に呼び出し（再描画を止める）
-                SendMessage(PluEanPrice1GBox.Handle, WM_SETREDRAW, 0, 0);
+                SendMessage(PluEanPriceGBox.Handle, WM_SETREDRAW, 0, 0);
                 SendMessage(PluEanProgramGBox.Handle, WM_SETREDRAW, 0, 0);
                 SendMessage(PluEanTaxableGBox.Handle, WM_SETREDRAW, 0, 0);
                 SendMessage(PluEanKpGBox.Handle, WM_SETREDRAW, 0, 0);
@@ -230,9 +230,9 @@ namespace PC_Link
                 PluEanTextGBox.Enabled = true;
                 SendMessage(PluEanTextGBox.Handle, WM_SETREDRAW, 1, 0);     // 再描画開始
                 PluEanTextGBox.Refresh();
-                PluEanPrice1GBox.Enabled = true;
-                SendMessage(PluEanPrice1GBox.Handle, WM_SETREDRAW, 1, 0);       // 再描画開始
-                PluEanPrice1GBox.Refresh();
+                PluEanPriceGBox.Enabled = true;
+                SendMessage(PluEanPriceGBox.Handle, WM_SETREDRAW, 1, 0);       // 再描画開始
+                PluEanPriceGBox.Refresh();
                 PluEanProgramGBox.Enabled = true;
                 SendMessage(PluEanProgramGBox.Handle, WM_SETREDRAW, 1, 0);      // 再描画開始
                 PluEanProgramGBox.Refresh();
@@ -325,8 +325,8 @@ namespace PC_Link
                     PluEanTableNoNumUpDown.Value = rPluEan.preset.link_set_table_no.Value;
                     PluEanCommissionNoNumUpDown.Value = rPluEan.preset.commission_no.Value;
                     PluEanBaseQtyNumUpDown.Value = rPluEan.preset.base_qty.Value;
-                    PluEanCondimmentTableNoNumUpDown.Value = rPluEan.preset.condiment_table_no.Value;
-                    PluEanCondimmentTypePluChkBox.Checked = ((rPluEan.preset.condiment_prg.condiment_type.Value & FileDataEnum.Answer.fixation) == 0) ? false : true;
+                    PluEanCondimentTableNoNumUpDown.Value = rPluEan.preset.condiment_table_no.Value;
+                    PluEanCondimentTypePluChkBox.Checked = ((rPluEan.preset.condiment_prg.condiment_type.Value & FileDataEnum.Answer.fixation) == 0) ? false : true;
                     if (rPluEan.preset.condiment_prg.condiment_entry.Value == FileDataEnum.CondimentEntry.optional)
                     {
                         PluEanCondimentEntryNotCompulsoryBtn.Checked = true;
@@ -396,7 +396,7 @@ namespace PC_Link
                 PluEanUpdateCurrentData(nIndex);
 
                 PluEanTextGBox.Enabled = false;
-                PluEanPrice1GBox.Enabled = false;
+                PluEanPriceGBox.Enabled = false;
                 PluEanProgramGBox.Enabled = false;
                 PluEanTaxableGBox.Enabled = false;
                 PluEanKpGBox.Enabled = false;
@@ -518,8 +518,8 @@ namespace PC_Link
             rPluEan.preset.link_set_table_no.Value = System.Convert.ToByte(PluEanTableNoNumUpDown.Value);
             rPluEan.preset.commission_no.Value = System.Convert.ToByte(PluEanCommissionNoNumUpDown.Value);
             rPluEan.preset.base_qty.Value = System.Convert.ToByte(PluEanBaseQtyNumUpDown.Value);
-            rPluEan.preset.condiment_table_no.Value = System.Convert.ToByte(PluEanCondimmentTableNoNumUpDown.Value);
-            rPluEan.preset.condiment_prg.condiment_type.Value = (PluEanCondimmentTypePluChkBox.Checked) ? FileDataEnum.Answer.fixation : FileDataEnum.Answer.free;
+            rPluEan.preset.condiment_table_no.Value = System.Convert.ToByte(PluEanCondimentTableNoNumUpDown.Value);
+            rPluEan.preset.condiment_prg.condiment_type.Value = (PluEanCondimentTypePluChkBox.Checked) ? FileDataEnum.Answer.fixation : FileDataEnum.Answer.free;
             if (PluEanCondimentEntryNotCompulsoryBtn.Checked)
             {
                 rPluEan.preset.condiment_prg.condiment_entry.Value = FileDataEnum.CondimentEntry.optional;
@@ -640,7 +640,7 @@ namespace PC_Link
         /// Null or empty input counts as undefined. A one-character string would make Substring(0,
         /// 2) throw.
         /// </summary>
-        public static bool isPluEanUndefineedCode(string strLabel)
+        public static bool isPluEanUndefinedCode(string strLabel)
         {
             if (string.IsNullOrEmpty(strLabel) || strLabel.Substring(0, 2).Equals(L_LABEL_UNDEFINED))
             {

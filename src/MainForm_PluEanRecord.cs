@@ -85,10 +85,10 @@ namespace PC_Link
             PluEanBaseQtyNumUpDown.Text = PluEanBaseQtyNumUpDown.Value.ToString();
             PluEanBaseQtyNumUpDown.Update();
         }
-        private void PluEanCondimmentTableNoNumUpDown_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        private void PluEanCondimentTableNoNumUpDown_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // エラーチェック
-            if (PluEanCondimmentTableNoNumUpDown.Value > PluEanCondimmentTableNoNumUpDown.Maximum || PluEanCondimmentTableNoNumUpDown.Value < PluEanCondimmentTableNoNumUpDown.Minimum)
+            if (PluEanCondimentTableNoNumUpDown.Value > PluEanCondimentTableNoNumUpDown.Maximum || PluEanCondimentTableNoNumUpDown.Value < PluEanCondimentTableNoNumUpDown.Minimum)
             {
                 // This uses the same tab-strip handling as the other fields: refocus when the tab
                 // control is active, cancel otherwise.
@@ -105,8 +105,8 @@ namespace PC_Link
             }
             // This rewrites the text from the accepted Value so the display matches the stored
             // number.
-            PluEanCondimmentTableNoNumUpDown.Text = PluEanCondimmentTableNoNumUpDown.Value.ToString();
-            PluEanCondimmentTableNoNumUpDown.Update();
+            PluEanCondimentTableNoNumUpDown.Text = PluEanCondimentTableNoNumUpDown.Value.ToString();
+            PluEanCondimentTableNoNumUpDown.Update();
         }
         private void PluEanGroupNoNumUpDown_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {

@@ -96,7 +96,7 @@ namespace PC_Link
         /// <summary>
         /// Event check for the validity of the input.
         /// </summary>
-        private void VadIdEdit_Validating(object sender, CancelEventArgs e)
+        private void VatIdEdit_Validating(object sender, CancelEventArgs e)
         {
             // Sanitize sets bOutOfRange, which decides whether focus may leave the box.
             VatIdEdit.Sanitize();

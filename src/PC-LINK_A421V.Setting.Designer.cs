@@ -34,10 +34,10 @@ namespace PC_Link
             this.PortNumComboBox = new System.Windows.Forms.ComboBox();
             this.label6 = new System.Windows.Forms.Label();
             this.DuplexComboBox = new System.Windows.Forms.ComboBox();
-            this.BaudRareComboBox = new System.Windows.Forms.ComboBox();
+            this.BaudRateComboBox = new System.Windows.Forms.ComboBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
+            this.DataFolderSelectDialog = new System.Windows.Forms.FolderBrowserDialog();
             this.OKBtn = new System.Windows.Forms.Button();
             this.CancelBtn = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -54,8 +54,8 @@ namespace PC_Link
             this.label3 = new System.Windows.Forms.Label();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.CuntryEuBtn = new System.Windows.Forms.RadioButton();
-            this.CuntryOthersBtn = new System.Windows.Forms.RadioButton();
+            this.CountryEuBtn = new System.Windows.Forms.RadioButton();
+            this.CountryOthersBtn = new System.Windows.Forms.RadioButton();
             this.label7 = new System.Windows.Forms.Label();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
@@ -90,7 +90,7 @@ namespace PC_Link
             this.groupBox1.Controls.Add(this.PortNumComboBox);
             this.groupBox1.Controls.Add(this.label6);
             this.groupBox1.Controls.Add(this.DuplexComboBox);
-            this.groupBox1.Controls.Add(this.BaudRareComboBox);
+            this.groupBox1.Controls.Add(this.BaudRateComboBox);
             this.groupBox1.Controls.Add(this.label5);
             this.groupBox1.Controls.Add(this.label4);
             this.groupBox1.Location = new System.Drawing.Point(12, 89);
@@ -129,14 +129,14 @@ namespace PC_Link
             this.DuplexComboBox.TabIndex = 5;
             this.DuplexComboBox.Visible = false;
             // 
-            // BaudRareComboBox
+            // BaudRateComboBox
             // 
-            this.BaudRareComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.BaudRareComboBox.FormattingEnabled = true;
-            this.BaudRareComboBox.Location = new System.Drawing.Point(114, 56);
-            this.BaudRareComboBox.Name = "BaudRareComboBox";
-            this.BaudRareComboBox.Size = new System.Drawing.Size(76, 20);
-            this.BaudRareComboBox.TabIndex = 3;
+            this.BaudRateComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.BaudRateComboBox.FormattingEnabled = true;
+            this.BaudRateComboBox.Location = new System.Drawing.Point(114, 56);
+            this.BaudRateComboBox.Name = "BaudRateComboBox";
+            this.BaudRateComboBox.Size = new System.Drawing.Size(76, 20);
+            this.BaudRateComboBox.TabIndex = 3;
             // 
             // label5
             // 
@@ -357,36 +357,36 @@ namespace PC_Link
             // 
             // panel2
             // 
-            this.panel2.Controls.Add(this.CuntryEuBtn);
-            this.panel2.Controls.Add(this.CuntryOthersBtn);
+            this.panel2.Controls.Add(this.CountryEuBtn);
+            this.panel2.Controls.Add(this.CountryOthersBtn);
             this.panel2.Location = new System.Drawing.Point(138, 9);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(132, 29);
             this.panel2.TabIndex = 8;
             // 
-            // CuntryEuBtn
+            // CountryEuBtn
             // 
-            this.CuntryEuBtn.AutoSize = true;
-            this.CuntryEuBtn.Checked = true;
-            this.CuntryEuBtn.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.CuntryEuBtn.Location = new System.Drawing.Point(21, 5);
-            this.CuntryEuBtn.Name = "CuntryEuBtn";
-            this.CuntryEuBtn.Size = new System.Drawing.Size(38, 16);
-            this.CuntryEuBtn.TabIndex = 0;
-            this.CuntryEuBtn.TabStop = true;
-            this.CuntryEuBtn.Text = "EU";
-            this.CuntryEuBtn.UseVisualStyleBackColor = true;
+            this.CountryEuBtn.AutoSize = true;
+            this.CountryEuBtn.Checked = true;
+            this.CountryEuBtn.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.CountryEuBtn.Location = new System.Drawing.Point(21, 5);
+            this.CountryEuBtn.Name = "CountryEuBtn";
+            this.CountryEuBtn.Size = new System.Drawing.Size(38, 16);
+            this.CountryEuBtn.TabIndex = 0;
+            this.CountryEuBtn.TabStop = true;
+            this.CountryEuBtn.Text = "EU";
+            this.CountryEuBtn.UseVisualStyleBackColor = true;
             // 
-            // CuntryOthersBtn
+            // CountryOthersBtn
             // 
-            this.CuntryOthersBtn.AutoSize = true;
-            this.CuntryOthersBtn.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.CuntryOthersBtn.Location = new System.Drawing.Point(69, 5);
-            this.CuntryOthersBtn.Name = "CuntryOthersBtn";
-            this.CuntryOthersBtn.Size = new System.Drawing.Size(57, 16);
-            this.CuntryOthersBtn.TabIndex = 1;
-            this.CuntryOthersBtn.Text = "Others";
-            this.CuntryOthersBtn.UseVisualStyleBackColor = true;
+            this.CountryOthersBtn.AutoSize = true;
+            this.CountryOthersBtn.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.CountryOthersBtn.Location = new System.Drawing.Point(69, 5);
+            this.CountryOthersBtn.Name = "CountryOthersBtn";
+            this.CountryOthersBtn.Size = new System.Drawing.Size(57, 16);
+            this.CountryOthersBtn.TabIndex = 1;
+            this.CountryOthersBtn.Text = "Others";
+            this.CountryOthersBtn.UseVisualStyleBackColor = true;
             // 
             // label7
             // 
@@ -442,11 +442,11 @@ namespace PC_Link
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.ComboBox DuplexComboBox;
-        private System.Windows.Forms.ComboBox BaudRareComboBox;
+        private System.Windows.Forms.ComboBox BaudRateComboBox;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.ComboBox PortNumComboBox;
-        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
+        private System.Windows.Forms.FolderBrowserDialog DataFolderSelectDialog;
         private System.Windows.Forms.Button OKBtn;
         private System.Windows.Forms.Button CancelBtn;
         private System.Windows.Forms.GroupBox groupBox2;
@@ -463,8 +463,8 @@ namespace PC_Link
         private System.Windows.Forms.RadioButton PluPrice2Btn;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.RadioButton CuntryEuBtn;
-        private System.Windows.Forms.RadioButton CuntryOthersBtn;
+        private System.Windows.Forms.RadioButton CountryEuBtn;
+        private System.Windows.Forms.RadioButton CountryOthersBtn;
         private System.Windows.Forms.Label label7;
     }
 }

@@ -65,23 +65,23 @@ namespace PC_Link
             PortNumComboBox.SelectedItem = orgData.Data.ComPort;
 
             // ボーレート
-            BaudRareComboBox.Items.Add(4800.ToString());
-            BaudRareComboBox.Items.Add(9600.ToString());
-            BaudRareComboBox.Items.Add(19200.ToString());
-            BaudRareComboBox.Items.Add(38400.ToString());
-            BaudRareComboBox.Items.Add(57600.ToString());
-            BaudRareComboBox.Items.Add(115200.ToString());
+            BaudRateComboBox.Items.Add(4800.ToString());
+            BaudRateComboBox.Items.Add(9600.ToString());
+            BaudRateComboBox.Items.Add(19200.ToString());
+            BaudRateComboBox.Items.Add(38400.ToString());
+            BaudRateComboBox.Items.Add(57600.ToString());
+            BaudRateComboBox.Items.Add(115200.ToString());
 
             // Any rate not listed here shows 4800.
             switch((int)orgData.Data.BaudRate)
             {
-                case 4800:   BaudRareComboBox.SelectedIndex = 0; break;
-                case 9600:   BaudRareComboBox.SelectedIndex = 1; break;
-                case 19200:  BaudRareComboBox.SelectedIndex = 2; break;
-                case 38400:  BaudRareComboBox.SelectedIndex = 3; break;
-                case 57600:  BaudRareComboBox.SelectedIndex = 4; break;
-                case 115200: BaudRareComboBox.SelectedIndex = 5; break;
-                default:     BaudRareComboBox.SelectedIndex = 0; break;
+                case 4800:   BaudRateComboBox.SelectedIndex = 0; break;
+                case 9600:   BaudRateComboBox.SelectedIndex = 1; break;
+                case 19200:  BaudRateComboBox.SelectedIndex = 2; break;
+                case 38400:  BaudRateComboBox.SelectedIndex = 3; break;
+                case 57600:  BaudRateComboBox.SelectedIndex = 4; break;
+                case 115200: BaudRateComboBox.SelectedIndex = 5; break;
+                default:     BaudRateComboBox.SelectedIndex = 0; break;
             }
 
             // DUPLEX
@@ -132,18 +132,18 @@ namespace PC_Link
             switch (orgData.Data.ScalePrograming)
             {
                 case Setting.CountrySelection.EU:
-                    CuntryEuBtn.Checked = true;
+                    CountryEuBtn.Checked = true;
                     break;
                 case Setting.CountrySelection.Others:
-                    CuntryOthersBtn.Checked = true;
+                    CountryOthersBtn.Checked = true;
                     break;
                 default:
-                    CuntryEuBtn.Checked = true;
+                    CountryEuBtn.Checked = true;
                     break;
             }
         }
 
-        #endregion Constractor
+        #endregion Constructor
         #region Events
 
         /// <summary>
@@ -157,14 +157,14 @@ namespace PC_Link
             if (System.IO.Directory.Exists(DataFolderEdit.Text))
             {
                 // The browser starts at the typed path only when that folder exists.
-                folderBrowserDialog1.SelectedPath = DataFolderEdit.Text;
+                DataFolderSelectDialog.SelectedPath = DataFolderEdit.Text;
             }
 
             // フォルダ選択ダイアログ
-            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+            if (DataFolderSelectDialog.ShowDialog() == DialogResult.OK)
             {
                 // フォルダパスを表示する
-                DataFolderEdit.Text = folderBrowserDialog1.SelectedPath;
+                DataFolderEdit.Text = DataFolderSelectDialog.SelectedPath;
             }
         }
 
@@ -185,7 +185,7 @@ namespace PC_Link
                 (CommunicationRs232.Baudrate)
                 Enum.Parse(
                     typeof(CommunicationRs232.Baudrate),
-                    BaudRareComboBox.Text));
+                    BaudRateComboBox.Text));
 
             if (DuplexComboBox.SelectedIndex == 0)
                 _editSettingData.Data.DuplexControl = 0;
@@ -214,11 +214,11 @@ namespace PC_Link
                 _editSettingData.Data.PluPrice = 3;
             }
 
-            if (CuntryEuBtn.Checked)
+            if (CountryEuBtn.Checked)
             {
                 _editSettingData.Data.ScalePrograming = Setting.CountrySelection.EU;
             }
-            if (CuntryOthersBtn.Checked)
+            if (CountryOthersBtn.Checked)
             {
                 _editSettingData.Data.ScalePrograming = Setting.CountrySelection.Others;
             }

@@ -58,7 +58,7 @@ namespace PC_Link
             _strCode = MainForm.makePluEanCode(convCode.ToString("D14"), CodeEdit.Text.Length);
 
             // The first two characters of the built code are the label prefix checked here.
-            if (MainForm.isPluEanUndefineedCode(_strCode.Substring(0, 2)))
+            if (MainForm.isPluEanUndefinedCode(_strCode.Substring(0, 2)))
             {
                 MessageBox.Show(PC_Link.Properties.Resources.ERR_PLUEAN_LABEL_UNDEFINED,
                                 Properties.Resources.MSG_ERROR_DIALOG_TITLE, 

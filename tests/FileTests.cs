@@ -19,7 +19,7 @@ namespace PC_Link.Tests
         /// then OK (as its OK button does, less the button's write of Mono's dialog-size config to $HOME).</summary>
         private static Action<Form> Choose(Harness h, string folder)
         {
-            return f => { h.Get<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = folder; f.DialogResult = DialogResult.OK; };
+            return f => { h.Get<FolderBrowserDialog>("DataFolderSelectDialog").SelectedPath = folder; f.DialogResult = DialogResult.OK; };
         }
 
         private static ListBox List(Form f, string name)

@@ -83,7 +83,7 @@ namespace PC_Link.Tests
         public void PluEanCode_TakesTheLabelOfItsDigitCount(string input, int digits, string code)
         {
             Assert.Equal(code, MainForm.makePluEanCode(input, digits));
-            Assert.Equal(code.StartsWith("FF"), MainForm.isPluEanUndefineedCode(code));
+            Assert.Equal(code.StartsWith("FF"), MainForm.isPluEanUndefinedCode(code));
         }
 
         [Fact]

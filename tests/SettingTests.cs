@@ -30,12 +30,12 @@ namespace PC_Link.Tests
                 h.Answer(f =>
                 {
                     shownPassword = Find<TextBox>(f, "PassWord").Text;
-                    shownBaudRate = Find<ComboBox>(f, "BaudRareComboBox").Text;
+                    shownBaudRate = Find<ComboBox>(f, "BaudRateComboBox").Text;
                     Find<TextBox>(f, "DataFolderEdit").Text = Path.Combine(newFolder, "notes.txt");
                     Find<TextBox>(f, "TerminalNoEdit").Text = "7";
                     Find<TextBox>(f, "PassWord").Text = "1234";
                     Find<RadioButton>(f, "PluPrice3Btn").Checked = true;
-                    Find<RadioButton>(f, "CuntryOthersBtn").Checked = true;
+                    Find<RadioButton>(f, "CountryOthersBtn").Checked = true;
                     Find<Button>(f, "OKBtn").PerformClick();
                 }).Answer(DialogResult.Yes).Click("menu_Setting_Click");
 

@@ -242,9 +242,9 @@ namespace PC_Link {
 					if(0 != wCode) {
 						// The previous record is found by its code rather than by index, because
 						// the list row for the old selection is not passed in this event.
-						int nOldDaftaIndex = getDeptCodeIndex(wCode);
-						if(-1 != nOldDaftaIndex) {
-							DeptUpdateCurrentData(nOldDaftaIndex);
+						int nOldDataIndex = getDeptCodeIndex(wCode);
+						if(-1 != nOldDataIndex) {
+							DeptUpdateCurrentData(nOldDataIndex);
 						}
 					}
 

@@ -602,9 +602,8 @@ namespace PC_Link {
 
             try {
                 EcrError error;
-                // Records of types 1, 3 and 4 are requested from file 17.
-                byte[] recordTypes = new byte[] { 1, 3, 4 };
-                receivedFile = m_ecrDataCtrl.ecrFileUpload((byte)17, recordTypes, Env.GetTempFolder(), out error);
+                byte[] formatVersion = new byte[] { 1, 3, 4 };     //Format Version
+                receivedFile = m_ecrDataCtrl.ecrFileUpload((byte)ECR_BD_NO.PLU_EAN_17, formatVersion, Env.GetTempFolder(), out error);
                 if (!error.isSuccess()) {
                     EcrCommunicationErrorProc(error);
                     return;

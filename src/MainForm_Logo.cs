@@ -376,12 +376,11 @@ namespace PC_Link
                     int nHexLength = 96;
                     Char[] cHex = new Char[nHexLength];
                     int nRead;
-                    int nSbuf = 0;
+                    int nHexIndex = 0;
                     int nLogoRowCount = 0;
                     Byte[] bData = new Byte[LOGO_TABLE_SIZE];
-                    // The builder is used only as a two-character buffer, so L_LABEL_PLU must hold
-                    // at least two characters.
-                    StringBuilder sb = new StringBuilder(L_LABEL_PLU);
+                    // The builder is used only as a two-character buffer.
+                    StringBuilder sb = new StringBuilder("00");
 
                     do
                     {
@@ -389,16 +388,16 @@ namespace PC_Link
                         // tail is made of characters left over from the previous row.
                         nRead = sr.ReadBlock(cHex, 0, nHexLength);
 
-                        nSbuf = 0;
-                        for (; nSbuf < nHexLength; nSbuf += 2)
+                        nHexIndex = 0;
+                        for (; nHexIndex < nHexLength; nHexIndex += 2)
                         {
-                            sb[0] = cHex[nSbuf];
-                            sb[1] = cHex[nSbuf + 1];
-                            bData[nSbuf / 2] = Byte.Parse(sb.ToString(), NumberStyles.HexNumber);
+                            sb[0] = cHex[nHexIndex];
+                            sb[1] = cHex[nHexIndex + 1];
+                            bData[nHexIndex / 2] = Byte.Parse(sb.ToString(), NumberStyles.HexNumber);
                         }
                         // Bytes past the 48 parsed ones are zero-filled, so a LOGO_TABLE_SIZE
                         // larger than 48 pads each row with blank bytes.
-                        for (int nClear = nSbuf / 2; nClear < LOGO_TABLE_SIZE; nClear++)
+                        for (int nClear = nHexIndex / 2; nClear < LOGO_TABLE_SIZE; nClear++)
                         {
                             bData[nClear] = 0;
                         }
@@ -406,7 +405,7 @@ namespace PC_Link
                         // The loop stops after 130 rows, which matches the bitmap height required
                         // by CheckLogoBitmap, or at the first short read.
                         nLogoRowCount++;
-                    } while ((nRead == nHexLength) && (nLogoRowCount < 130));
+                    } while ((nRead == nHexLength) && (nLogoRowCount < LOGO_TABLE_NUM));
                 }
             }
             catch (Exception)
@@ -479,23 +478,23 @@ namespace PC_Link
         //          - Logo size, monochrome bitmap
         private bool Bitmap2EcrData(String strBmpFile)
         {
-            float fTmp1 = (float)0.0, fTmp2 = (float)0.0;
-            int nBitCnt = 0, nDensityOver = 0;
+            float fTotalDuty = 0f, fPeakDuty = 0f;
+            int nTotalDutyFlag = 0, nPeakDutyFlag = 0;
             PictconvResult enumRet;
 
             // The converter writes its output to _logoConvertFile and uses an ini file from the
             // executable folder; the float results are not used.
             enumRet = Pictconv_dll.PictConv(strBmpFile, _logoConvertFile, Env.GetExecFolder() + L_LogoConvert_IniFileName, 1,
-                ref nBitCnt, ref fTmp1, ref nDensityOver, ref fTmp2);
-            // A nonzero bit count or density overflow is reported as a duty overflow even when the
-            // converter itself returns Success.
-            if (nBitCnt != 0 || nDensityOver != 0)
+                ref nTotalDutyFlag, ref fTotalDuty, ref nPeakDutyFlag, ref fPeakDuty);
+            // A set total or peak duty flag is reported as a duty overflow even when the converter
+            // itself returns Success.
+            if (nTotalDutyFlag != 0 || nPeakDutyFlag != 0)
             {
                 enumRet = PictconvResult.DutyOver;
             }
             if (enumRet != PictconvResult.Success)
             {
-                MessageBox.Show(SetBmp2EcrConvErrorString(enumRet),
+                MessageBox.Show(GetBmp2EcrConvErrorString(enumRet),
                     Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return (enumRet == PictconvResult.Success ? true : false);
@@ -505,7 +504,7 @@ namespace PC_Link
         /// Generated based on the acquisition results, Pictconv, error message(Called from Bitmap2EcrData() only).
         /// </summary>
         /// <param name="enumPictconvResult">Acquisition results, Pictconv.</param>
-        private String SetBmp2EcrConvErrorString(PictconvResult enumPictconvResult)
+        private String GetBmp2EcrConvErrorString(PictconvResult enumPictconvResult)
         {
             switch (enumPictconvResult)
             {

@@ -19,10 +19,10 @@ namespace PC_Link
         {
             if (m_file_PLUEAN != null)
             {
-                EcrError ecer = EcrDataCtrl.EcrDataCtrl.saveXmlFile2(m_file_PLUEAN, _ecrSettingData.DataFolder + L_PluEan_FileName);
-                if (ecer.errSource != EcrError.ErrorSource.none_error)
+                EcrError eError = EcrDataCtrl.EcrDataCtrl.saveXmlFile2(m_file_PLUEAN, _ecrSettingData.DataFolder + L_PluEan_FileName);
+                if (eError.errSource != EcrError.ErrorSource.none_error)
                 {
-                    throw new ApplicationException(ecer.errStringForDeveloper);
+                    throw new ApplicationException(eError.errStringForDeveloper);
                 }
             }
         }
@@ -271,10 +271,10 @@ namespace PC_Link
                         // The previous record is found by code rather than by
                         // _nCurrentPluEanListIndex. If the code is not found, the edits are
                         // dropped.
-                        int nIndex_ = getPluCodeIndex(nCode);
-                        if (nIndex_ != -1)
+                        int nOldDataIndex = getPluCodeIndex(nCode);
+                        if (nOldDataIndex != -1)
                         {
-                            PluEanUpdateCurrentData(nIndex_);
+                            PluEanUpdateCurrentData(nOldDataIndex);
                         }
                     }
 
@@ -629,8 +629,7 @@ namespace PC_Link
 
             // Convert.ToUInt64 throws on empty or non-digit text. A value above 16 digits would
             // lose its leading digits to Substring(2).
-            ulong tmp = Convert.ToUInt64(strCode);
-            strCode = tmp.ToString("D16");
+            strCode = Convert.ToUInt64(strCode).ToString("D16");
             strCode = label + strCode.Substring(2);
 
             return strCode;
@@ -658,9 +657,9 @@ namespace PC_Link
             const int CODE_MAX_LENGTH = 14;
 
             // 指定コードのPLUチェック
-            PluCodeInputForm idf = new PluCodeInputForm("PLU/EAN Code", CODE_MAX_LENGTH);
+            PluCodeInputForm inputForm = new PluCodeInputForm("PLU/EAN Code", CODE_MAX_LENGTH);
             
-            if (DialogResult.OK == idf.ShowDialog())
+            if (DialogResult.OK == inputForm.ShowDialog())
             {
                 int minusindex = 0;
                 int plusindex = 0;
@@ -670,13 +669,13 @@ namespace PC_Link
                 long minusmax = PLUEAN_CODE_MAX_PLUS_1;
                 long plusmax = PLUEAN_CODE_MAX_PLUS_1;
 
-                compare_code = Convert.ToUInt64(idf._strCode);
+                compare_code = Convert.ToUInt64(inputForm._strCode);
 
                 for (int count = 0; count < PluEanList.Items.Count; count++)
                 {
-                    // The code is formatted and parsed again, which leaves the number unchanged.
-                    // It keeps its label, as the dialog's code built by makePluEanCode does.
-                    plu_code = Convert.ToUInt64(((R_PluEan_2)m_file_PLUEAN.Block[0].Record[count]).plu_code.Value.ToString("D16"));
+                    // The stored code keeps its label, as the dialog's code built by makePluEanCode
+                    // does.
+                    plu_code = ((R_PluEan_2)m_file_PLUEAN.Block[0].Record[count]).plu_code.Value;
                     // Both codes are cast to long before subtracting, so codes above long.MaxValue
                     // would give a wrong distance.
                     minus = (long)plu_code - (long)compare_code;
@@ -721,7 +720,7 @@ namespace PC_Link
                 }
                 
             }
-            idf.Dispose();
+            inputForm.Dispose();
         }
 
         private void PluEanTextEdit_Leave(object sender, EventArgs e)

@@ -227,11 +227,11 @@ namespace PC_Link
             // ECRデバイスへ送信
             try
             {
-                byte[] plu_ean_type = { 1, 3, 4 };
+                byte[] formatVersion = { 1, 3, 4 };
                 // A new single-record file is built with the same parameters used when creating
                 // the editing file. The selected record's fields are then copied into record 0 of
                 // it one by one, so only the current entry is sent.
-                FILE file_sendData = EcrDataCtrl.EcrDataCtrl.createEcrFile2(17, 1, plu_ean_type);  // 送信用ファイルデータを作成
+                FILE file_sendData = EcrDataCtrl.EcrDataCtrl.createEcrFile2((byte)ECR_BD_NO.PLU_EAN_17, 1, formatVersion);  // 送信用ファイルデータを作成
                 // Before this point, PluEanUpdateCurrentData writes the values currently in the
                 // controls into the record. Without that call, unsaved edits would not be sent.
                 // The record at _nCurrentPluEanListIndex is assumed to be the selected list row.
@@ -301,8 +301,8 @@ namespace PC_Link
             {
                 try
                 {
-                    byte[] plu_ean_type = { 1, 3, 4 };
-                    m_file_PLUEAN = EcrDataCtrl.EcrDataCtrl.createEcrFile2(17, 1, plu_ean_type);	// PLUEANファイル作成
+                    byte[] formatVersion = { 1, 3, 4 };
+                    m_file_PLUEAN = EcrDataCtrl.EcrDataCtrl.createEcrFile2((byte)ECR_BD_NO.PLU_EAN_17, 1, formatVersion);	// PLUEANファイル作成
                 }
                 catch (Exception)
                 {
@@ -319,12 +319,10 @@ namespace PC_Link
                 // An empty list gives index 0.
                 for (index = 0; index < m_file_PLUEAN.Block[0].Record.Length; index++)
                 {
-                    // Both sides are compared as UInt64 numbers rather than strings. Formatting
-                    // the stored code with "D16" and parsing it back does not change its value.
-                    // Comparing numerically puts "9" before "10", where a text comparison would
-                    // not. A code that does not parse as a number throws here, outside any try
-                    // block.
-                    if (Convert.ToUInt64(cd_str) < Convert.ToUInt64(((EcrDataCtrl.Format.FileData.R_PluEan_2)m_file_PLUEAN.Block[0].Record[index]).plu_code.Value.ToString("D16")))
+                    // Both sides are compared as UInt64 numbers rather than strings. Comparing
+                    // numerically puts "9" before "10", where a text comparison would not. A code
+                    // that does not parse as a number throws here, outside any try block.
+                    if (Convert.ToUInt64(cd_str) < ((EcrDataCtrl.Format.FileData.R_PluEan_2)m_file_PLUEAN.Block[0].Record[index]).plu_code.Value)
                     {
                         break;
                     }

@@ -100,19 +100,19 @@ namespace PC_Link
 
             foreach (EcrDataCtrl.Format.TableData.TV_Tax_tax tax in ((EcrDataCtrl.Format.TableData.T_Tax)(m_table_TAX.Data)).tax)
             {
-                ListViewItem list = new ListViewItem(tax.id.ToString("D1"));
+                ListViewItem item = new ListViewItem(tax.id.ToString("D1"));
                 if (tax.sign.Value == EcrDataCtrl.Format.TableDataEnum.TaxSign.MINUS)
                 {
                     // The rate is stored as a scaled integer; for example, 100000 / 10000 is shown
                     // as "10.0000".
-                    list.SubItems.Add("-" + (Convert.ToDecimal(tax.rate.Value) / 10000).ToString("N4"));
+                    item.SubItems.Add("-" + (Convert.ToDecimal(tax.rate.Value) / 10000).ToString("N4"));
                 } 
                 else
                 {
-                    list.SubItems.Add((Convert.ToDecimal(tax.rate.Value) / 10000).ToString("N4"));
+                    item.SubItems.Add((Convert.ToDecimal(tax.rate.Value) / 10000).ToString("N4"));
                 }
-                list.SubItems.Add(Env.UintToPrice(tax.lower_tax.Value));
-                TaxList.Items.Add(list);
+                item.SubItems.Add(Env.UintToPrice(tax.lower_tax.Value));
+                TaxList.Items.Add(item);
             }
         }
 
@@ -250,36 +250,36 @@ namespace PC_Link
         /// <summary>
         /// For analysis of the tax data read from the file.
         /// </summary>
-        private Boolean checkTaxData(EcrDataCtrl.Format.TABLE taxdt)
+        private Boolean checkTaxData(EcrDataCtrl.Format.TABLE readTable)
         {
             try
             {
                 // Data storage destination
-                EcrDataCtrl.Format.TABLE table_tmp = EcrDataCtrl.EcrDataCtrl.createEcrTable(214);
-                EcrDataCtrl.Format.TableData.T_Tax taxDat = (EcrDataCtrl.Format.TableData.T_Tax)(table_tmp.Data);
+                EcrDataCtrl.Format.TABLE newTable = EcrDataCtrl.EcrDataCtrl.createEcrTable(214);
+                EcrDataCtrl.Format.TableData.T_Tax newTax = (EcrDataCtrl.Format.TableData.T_Tax)(newTable.Data);
                 // Read data source
-                EcrDataCtrl.Format.TableData.T_Tax taxdtx = (EcrDataCtrl.Format.TableData.T_Tax)(taxdt.Data);
+                EcrDataCtrl.Format.TableData.T_Tax readTax = (EcrDataCtrl.Format.TableData.T_Tax)(readTable.Data);
 
                 //Validate all data
                 int idx = 0 ;
-                foreach (EcrDataCtrl.Format.TableData.TV_Tax_tax tax in taxdtx.tax)
+                foreach (EcrDataCtrl.Format.TableData.TV_Tax_tax tax in readTax.tax)
                 {
                     // Any value outside its range rejects the whole file.
-                    if (tax.rate.Value > 9999999 ||  // TAX-RATE Maximum 9999999
-                        tax.lower_tax.Value > 99999  ||  // TAX-LOWER-LIMIT Maximum 99999
+                    if (tax.rate.Value > MAX_RATE ||  // TAX-RATE Maximum 9999999
+                        tax.lower_tax.Value > MAX_LOW_TAX  ||  // TAX-LOWER-LIMIT Maximum 99999
                         tax.initial_tax.Value > MAX_INIT_TAX ||  // TAX-INITIAL Maximum
-                        tax.break_point.Value > 99999)  // TAX-BP Maximum 99999
+                        tax.break_point.Value > MAX_BREAK_PT)  // TAX-BP Maximum 99999
                     {
                         return false;
                     }
                     // This assumes the file holds no more rows than a new table; extra rows throw,
                     // and the catch turns that into a rejection.
-                    taxDat.tax[idx] = tax;
+                    newTax.tax[idx] = tax;
 
                     idx++;
                 }
                 // Error determination.
-                m_table_TAX = (EcrDataCtrl.Format.TABLE)table_tmp;
+                m_table_TAX = newTable;
             }
             catch (Exception)
             {// Creating can not be an error, so passes the error status to the calling function.

@@ -135,11 +135,11 @@ namespace PC_Link
                     }
                     else
                     {
-                        byte[] pIndex = new byte[] { 1, 3, 4 };
+                        byte[] formatVersion = new byte[] { 1, 3, 4 };
                         // The new file holds exactly cnt records, and ti grows only on checked
                         // rows, so ti stays below cnt. Fields not copied below keep whatever
                         // createEcrFile2 put in the new record.
-                        FILE file = EcrDataCtrl.EcrDataCtrl.createEcrFile2(1, (ushort)cnt, pIndex);
+                        FILE file = EcrDataCtrl.EcrDataCtrl.createEcrFile2((byte)ECR_BD_NO.DEPT_1, (ushort)cnt, formatVersion);
                         int fi = 0;
                         int ti = 0;
                         foreach (ListViewItem li in SendItemList.Items)
@@ -218,8 +218,8 @@ namespace PC_Link
                     }
                     else
                     {
-                        byte[] pIndex = new byte[] { 1, 3, 4 };
-                        FILE file = EcrDataCtrl.EcrDataCtrl.createEcrFile2(17, (ushort)cnt, pIndex);
+                        byte[] formatVersion = new byte[] { 1, 3, 4 };
+                        FILE file = EcrDataCtrl.EcrDataCtrl.createEcrFile2((byte)ECR_BD_NO.PLU_EAN_17, (ushort)cnt, formatVersion);
                         int fi = 0;
                         int ti = 0;
                         foreach (ListViewItem li in SendItemList.Items)

@@ -420,9 +420,9 @@ namespace PC_Link {
 			wData.preset.print_station.kp2.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(DeptKp2ChkBox.Checked ? 1 : 0);
 
 			if(true == DeptReceiptTypeSingleBtn.Checked) {
-				wData.preset.program.recipt_Type.Value = (EcrDataCtrl.Format.FileDataEnum.ReciptType)(EcrDataCtrl.Format.FileDataEnum.ReciptType.Type_SingleReceipt);
+				wData.preset.program.recipt_Type.Value = EcrDataCtrl.Format.FileDataEnum.ReciptType.Type_SingleReceipt;
 			}else{
-				wData.preset.program.recipt_Type.Value = (EcrDataCtrl.Format.FileDataEnum.ReciptType)(EcrDataCtrl.Format.FileDataEnum.ReciptType.Type_DoubleReceipt);
+				wData.preset.program.recipt_Type.Value = EcrDataCtrl.Format.FileDataEnum.ReciptType.Type_DoubleReceipt;
 			}
 
 			wData.preset.program.amount_entry_type.Value = (EcrDataCtrl.Format.FileDataEnum.AmountEntryType)(
@@ -431,11 +431,11 @@ namespace PC_Link {
 			);
 
 			if(true == DeptSalesTypeNormalBtn.Checked) {
-				wData.preset.program.item_type.Value = (EcrDataCtrl.Format.FileDataEnum.ItemType)EcrDataCtrl.Format.FileDataEnum.ItemType.Type_SalesNormal;
+				wData.preset.program.item_type.Value = EcrDataCtrl.Format.FileDataEnum.ItemType.Type_SalesNormal;
 			}else if(true == DeptSalesTypeSicsBtn.Checked) {
-				wData.preset.program.item_type.Value = (EcrDataCtrl.Format.FileDataEnum.ItemType)EcrDataCtrl.Format.FileDataEnum.ItemType.Type_SicsOtherThanTools;
+				wData.preset.program.item_type.Value = EcrDataCtrl.Format.FileDataEnum.ItemType.Type_SicsOtherThanTools;
 			}else{
-				wData.preset.program.item_type.Value = (EcrDataCtrl.Format.FileDataEnum.ItemType)EcrDataCtrl.Format.FileDataEnum.ItemType.Type_SifOtherThanTools;
+				wData.preset.program.item_type.Value = EcrDataCtrl.Format.FileDataEnum.ItemType.Type_SifOtherThanTools;
 			}
 
 			wData.preset.program.age_verification.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(DeptAgeVerificationChkBox.Checked ? 1 : 0);
@@ -452,9 +452,9 @@ namespace PC_Link {
 			wData.preset.vmp_no.Value = Convert.ToByte(DeptVmapNoNumUpDown.Value);
 
 			if(true == DeptScaleCompulsoryBtn.Checked) {
-				wData.preset.program.scale.Value = (EcrDataCtrl.Format.FileDataEnum.ScaleKbn)EcrDataCtrl.Format.FileDataEnum.ScaleKbn.Type_Compulsory;
+				wData.preset.program.scale.Value = EcrDataCtrl.Format.FileDataEnum.ScaleKbn.Type_Compulsory;
 			}else{
-				wData.preset.program.scale.Value = (EcrDataCtrl.Format.FileDataEnum.ScaleKbn)EcrDataCtrl.Format.FileDataEnum.ScaleKbn.Type_NotCompulsory;
+				wData.preset.program.scale.Value = EcrDataCtrl.Format.FileDataEnum.ScaleKbn.Type_NotCompulsory;
 			}
 
 			// The code column is taken from the code button text, which at this point still holds
@@ -659,8 +659,7 @@ namespace PC_Link {
 			try { // 入力値を格納
 				// A group number that does not parse is ignored and the dialog opens with its own
 				// default.
-				int wInIt = int.Parse(DeptGroupNoEdit.Text);
-				listForm.m_nGroupNo = wInIt;
+				listForm.m_nGroupNo = int.Parse(DeptGroupNoEdit.Text);
 			} catch { }
 
 			if(System.Windows.Forms.DialogResult.OK == listForm.ShowDialog()) {

@@ -35,7 +35,7 @@ namespace PC_Link
                     // initialised below is that single record.
                     m_file_DEPT = EcrDataCtrl.EcrDataCtrl.createEcrFile2(
                                 (byte)EcrDataCtrl.Format.ECR_BD_NO.DEPT_1,
-                                (ushort)1,
+                                1,
                                 formatVersion);
                 }
                 catch (System.Exception)
@@ -618,8 +618,8 @@ namespace PC_Link
                     //LogoText情報の新規作成
                     this.m_file_LOGOTEXT = EcrDataCtrl.EcrDataCtrl.createEcrFile(
                             (byte)EcrDataCtrl.Format.ECR_BD_NO.NEW_CUST_MSG_1,
-                            (byte)0x01,
-                            (ushort)6,
+                            1,
+                            DEFAULT_LOGOTEXT_RECORD_COUNT,
                             formatVersion);
 
                     if (this.m_file_LOGOTEXT == null)
@@ -652,9 +652,7 @@ namespace PC_Link
         private void setInitialLogoTextData(byte index, EcrDataCtrl.Format.FileData.R_LogoText logoTextData)
         {
             //LogoText情報
-            byte[] number_arr = new byte[] { index };
-
-            logoTextData.logo_number.Value = number_arr;
+            logoTextData.logo_number.Value = new byte[] { index };
             logoTextData.text.text.Value = "";
         }
 
@@ -754,8 +752,8 @@ namespace PC_Link
                 byte[] formatVersion = new byte[] { 1 };     //Format Version
                 sendLogoTextFile = EcrDataCtrl.EcrDataCtrl.createEcrFile(
                         (byte)EcrDataCtrl.Format.ECR_BD_NO.NEW_CUST_MSG_1,
-                        (byte)0x01,
-                        (ushort)6,
+                        1,
+                        DEFAULT_LOGOTEXT_RECORD_COUNT,
                         formatVersion);
 
                 //画面に表示してある内容のみを送信データにコピー

@@ -80,7 +80,7 @@ namespace PC_Link
             {
                 EcrDataCtrl.EcrError error;
 
-                (m_ecrDataCtrl as EcrDataCtrl.EcrDataCtrl).ecrTableDownload(m_table_TAX, Env.GetTempFolder(), out error);
+                m_ecrDataCtrl.ecrTableDownload(m_table_TAX, Env.GetTempFolder(), out error);
 			    if (!error.isSuccess())
 			    {
                     EcrCommunicationErrorProc(error);
@@ -102,7 +102,7 @@ namespace PC_Link
                 EcrDataCtrl.EcrError error;
 
                 // ECRからテーブル情報を取得する
-                TaxRecvTable = (m_ecrDataCtrl as EcrDataCtrl.EcrDataCtrl).ecrTableUpload((byte)214, Env.GetTempFolder(), out error);
+                TaxRecvTable = m_ecrDataCtrl.ecrTableUpload(214, Env.GetTempFolder(), out error);
                 if (!error.isSuccess())
                 {
                     EcrCommunicationErrorProc(error);

@@ -73,7 +73,7 @@ namespace PC_Link
             BaudRateComboBox.Items.Add(115200.ToString());
 
             // Any rate not listed here shows 4800.
-            switch((int)orgData.Data.BaudRate)
+            switch(orgData.Data.BaudRate)
             {
                 case 4800:   BaudRateComboBox.SelectedIndex = 0; break;
                 case 9600:   BaudRateComboBox.SelectedIndex = 1; break;

@@ -180,8 +180,7 @@ namespace PC_Link
                             }
                             fi++;
                         }
-                        string wTempFolder = Env.GetTempFolder();
-                        _ecrDataCtrl.ecrFileDownload(file, wTempFolder, out err);
+                        _ecrDataCtrl.ecrFileDownload(file, Env.GetTempFolder(), out err);
                     }
                     // err is set by whichever download ran above. On failure the dialog stays open
                     // with the checks kept, so the user can send again.
@@ -269,8 +268,7 @@ namespace PC_Link
                             }
                             fi++;
                         }
-                        string wTempFolder = Env.GetTempFolder();
-                        _ecrDataCtrl.ecrFileDownload(file, wTempFolder, out err);
+                        _ecrDataCtrl.ecrFileDownload(file, Env.GetTempFolder(), out err);
                     }
                     if (!err.isSuccess())
                     {

@@ -1006,7 +1006,7 @@ namespace PC_Link
             this.toolStripSeparator1,
             this.ctxmenu_PluEanNewRecord,
             this.ctxmenu_PluEanDeleteRecord});
-            this.PluRecordMenu.Name = "contextMenuStrip1";
+            this.PluRecordMenu.Name = "PluRecordMenu";
             resources.ApplyResources(this.PluRecordMenu, "PluRecordMenu");
             this.PluRecordMenu.Opening += new System.ComponentModel.CancelEventHandler(this.PluRecordMenu_Opening);
             // 
@@ -3152,7 +3152,7 @@ namespace PC_Link
             // 
             resources.ApplyResources(this.LogoTextBox, "LogoTextBox");
             this.LogoTextBox.MaxColumn = DEFAULT_LOGOTEXT_RECORD_LENGTH;
-            this.LogoTextBox.MaxLine = 6;
+            this.LogoTextBox.MaxLine = DEFAULT_LOGOTEXT_RECORD_COUNT;
             this.LogoTextBox.Name = "LogoTextBox";
             this.LogoTextBox.TextChanged += new System.EventHandler(this.LogoTextBox_TextChanged);
             // 
@@ -3162,7 +3162,7 @@ namespace PC_Link
             this.TaxLowerLimitEdit.DecimalPlace = 2;
             resources.ApplyResources(this.TaxLowerLimitEdit, "TaxLowerLimitEdit");
             this.TaxLowerLimitEdit.MaxValue = new decimal(new int[] {
-            99999,
+            MAX_LOW_TAX,
             0,
             0,
             131072});

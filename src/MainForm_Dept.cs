@@ -45,27 +45,27 @@ namespace PC_Link {
 			deptData.dept_code.Value = dept_code;
 			deptData.text.name.Value = "DPT." + dept_code.ToString("D2");
 			deptData.price.price.Value = 0;
-			deptData.preset.program_tax.taxable1.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(false ? 1 : 0);
-			deptData.preset.program_tax.taxable2.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(false ? 1 : 0);
-			deptData.preset.program_tax.taxable3.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(false ? 1 : 0);
-			deptData.preset.program_tax.taxable4.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(false ? 1 : 0);
-			deptData.preset.program_tax.taxable5.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(false ? 1 : 0);
-			deptData.preset.program_tax.taxable6.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(false ? 1 : 0);
-			deptData.preset.print_station.kp1.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(false ? 1 : 0);
-			deptData.preset.print_station.kp2.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(false ? 1 : 0);
-			deptData.preset.program.recipt_Type.Value = (EcrDataCtrl.Format.FileDataEnum.ReciptType)((false ? 1 : 0) << 0);
+			deptData.preset.program_tax.taxable1.Value = EcrDataCtrl.Format.FileDataEnum.Answer.No;
+			deptData.preset.program_tax.taxable2.Value = EcrDataCtrl.Format.FileDataEnum.Answer.No;
+			deptData.preset.program_tax.taxable3.Value = EcrDataCtrl.Format.FileDataEnum.Answer.No;
+			deptData.preset.program_tax.taxable4.Value = EcrDataCtrl.Format.FileDataEnum.Answer.No;
+			deptData.preset.program_tax.taxable5.Value = EcrDataCtrl.Format.FileDataEnum.Answer.No;
+			deptData.preset.program_tax.taxable6.Value = EcrDataCtrl.Format.FileDataEnum.Answer.No;
+			deptData.preset.print_station.kp1.Value = EcrDataCtrl.Format.FileDataEnum.Answer.No;
+			deptData.preset.print_station.kp2.Value = EcrDataCtrl.Format.FileDataEnum.Answer.No;
+			deptData.preset.program.recipt_Type.Value = EcrDataCtrl.Format.FileDataEnum.ReciptType.Type_SingleReceipt;
 			// Amount entry type is a bit set; 1 is open entry and 2 is preset, so the default
 			// allows open entry only.
-			deptData.preset.program.amount_entry_type.Value = (EcrDataCtrl.Format.FileDataEnum.AmountEntryType)((true ? 1 : 0) << 0);
-			deptData.preset.program.age_verification.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(false ? 1 : 0);
-			deptData.preset.program.item_type.Value = (EcrDataCtrl.Format.FileDataEnum.ItemType)((false ? 1 : 0) << 0);
-			deptData.preset.program.printing_on_clerk_z.Value = (EcrDataCtrl.Format.FileDataEnum.Answer)(false ? 1 : 0);
+			deptData.preset.program.amount_entry_type.Value = EcrDataCtrl.Format.FileDataEnum.AmountEntryType.KeyInOnly;
+			deptData.preset.program.age_verification.Value = EcrDataCtrl.Format.FileDataEnum.Answer.No;
+			deptData.preset.program.item_type.Value = EcrDataCtrl.Format.FileDataEnum.ItemType.Type_SalesNormal;
+			deptData.preset.program.printing_on_clerk_z.Value = EcrDataCtrl.Format.FileDataEnum.Answer.No;
 			// Halo starts at the largest eight-digit value, and group number starts at 1, not 0.
 			deptData.preset.halo.Value = 99999999;
 			deptData.preset.commission_no.Value = 0;
 			deptData.preset.group_no.Value = 1;
 			deptData.preset.vmp_no.Value = 0;
-			deptData.preset.program.scale.Value = (EcrDataCtrl.Format.FileDataEnum.ScaleKbn)(false ? 1 : 0);
+			deptData.preset.program.scale.Value = EcrDataCtrl.Format.FileDataEnum.ScaleKbn.Type_NotCompulsory;
 		}
 
 		/// <summary>
@@ -114,7 +114,7 @@ namespace PC_Link {
 		/// </summary>
 		private void setDeptScale()
 		{
-			if(0 != (int)_ecrSettingData.Data.ScalePrograming) {
+			if(Setting.CountrySelection.EU != _ecrSettingData.Data.ScalePrograming) {
 				DeptScaleLabel.Enabled = true;
 				DeptScaleInhibitBtn.Enabled = true;
 				DeptScaleCompulsoryBtn.Enabled = true;
@@ -729,8 +729,8 @@ namespace PC_Link {
 				return;
 			}
 
-			// The second menu item needs a selected row.
-			DeptRecordMenu.Items[1].Enabled = ((0 == this.DeptList.SelectedIndices.Count) ? false : true);
+			// Delete needs a selected row.
+			ctxmenu_DeptDeleteRecord.Enabled = ((0 == this.DeptList.SelectedIndices.Count) ? false : true);
 		}
 	}
 }

@@ -18,7 +18,7 @@ namespace PC_Link {
 	public partial class MainForm : Form {
 
         private string _logoConvertFile = Env.GetTempFolder() + @"\tmp_conv";
-        private string _logoFileExt = ".dat";
+        private string _logoFileExt = L_EXT_DAT;
 
         private bool _bInitialPos = true;
 
@@ -150,7 +150,7 @@ namespace PC_Link {
 
             // 消費税情報
             TaxLowerLimitEdit.MinValue = 0 / divisor;
-            TaxLowerLimitEdit.MaxValue = 99999 / divisor;
+            TaxLowerLimitEdit.MaxValue = MAX_LOW_TAX / divisor;
 
             // 価格設定項目においてDecimalplace設定時にTextBoxのMaxLengthが足りなくなるため、MaxLengthを増やす
             this.DeptPriceEdit.MaxLength = 9;
@@ -336,24 +336,24 @@ namespace PC_Link {
         private bool updateTabData(int index) {
             bool bRet = true;
             switch (index) {
-                case 0: // Dept
+                case TAB_DEPT: // Dept
                     bRet = DeptUpdateCurrentData(_nCurrentDeptListIndex);
                     break;
-                case 1: // PLU/EAN CODE
+                case TAB_PLUEAN: // PLU/EAN CODE
                     bRet = PluEanUpdateCurrentData(_nCurrentPluEanListIndex);
                     break;
-                case 3: // ロゴテキスト
+                case TAB_LOGO_TEXT: // ロゴテキスト
                     LogoTextUpdateCurrentData();
                     break;
-                case 4: // 消費税
+                case TAB_TAX: // 消費税
                     TaxUpdateCurrentData(_nCurrentTaxListIndex);
                     break;
-                case 5: // VAT登録番号
+                case TAB_VAT_ID: // VAT登録番号
                     VatIdUpdateCurrentData();
                     break;
-                case 2: // ロゴ
+                case TAB_LOGO: // ロゴ
                     break;
-                case 6: // AllRAM
+                case TAB_ALL_RAM: // AllRAM
                     break;
                 default:
                     bRet = false;
@@ -702,7 +702,7 @@ namespace PC_Link {
             // when the minus box is checked.
             PluEanList.Items[_nCurrentPluEanListIndex].SubItems[2].Text = "";
             if (PluEanMinusChkBox.Checked) {
-                PluEanList.Items[_nCurrentPluEanListIndex].SubItems[2].Text = "-";
+                PluEanList.Items[_nCurrentPluEanListIndex].SubItems[2].Text = L_MINUS;
             }
             PluEanList.Items[_nCurrentPluEanListIndex].SubItems[2].Text += PluEanPrice1Edit.Text;
         }

@@ -435,7 +435,7 @@ namespace PC_Link
                         // BMP files other than error message
                         strErrorMessage = PC_Link.Properties.Resources.ERR_FILE_NOT_BITMAP_FILE;
                     }
-                    else if (bmp.Height != 130 || bmp.Width != LOGO_BITMAP_WIDTH)
+                    else if (bmp.Height != LOGO_BITMAP_HEIGHT || bmp.Width != LOGO_BITMAP_WIDTH)
                     {
                         // Message if specification out of range
                         strErrorMessage = PC_Link.Properties.Resources.ERR_FILE_NOT_SUPPORT_SIZE;

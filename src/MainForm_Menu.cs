@@ -69,15 +69,15 @@ namespace PC_Link
             // カレントタブ変数を更新.
             _nCurrentTabPageIndex = OperationSelectTabCtrl.SelectedIndex;
 
-            // Menu item 2 is enabled only on the DEPT (0) and PLU/EAN (1) tabs. Those two tabs are
-            // the only ones the record menu acts on.
-            if ((0 == _nCurrentTabPageIndex) ||(1 == _nCurrentTabPageIndex))
+            // The record menu is enabled only on the DEPT and PLU/EAN tabs. Those two tabs are the
+            // only ones it acts on.
+            if ((TAB_DEPT == _nCurrentTabPageIndex) ||(TAB_PLUEAN == _nCurrentTabPageIndex))
             {
-                MainMenu.Items[2].Enabled = true;
+                menuTop_Record.Enabled = true;
             }
             else
             {
-                MainMenu.Items[2].Enabled = false;
+                menuTop_Record.Enabled = false;
             }
         }
 
@@ -470,7 +470,7 @@ namespace PC_Link
                 com.terminalNo = _ecrSettingData.Data.TerminalNo;
 
                 //set cancel disp type
-                com.cancelFormType = default(EcrDataCtrl.Communication.CommunicationSetting.CancelFormType);
+                com.cancelFormType = EcrDataCtrl.Communication.CommunicationSetting.CancelFormType.NORMAL;
                 // The link is set up again after every OK from the settings dialog, so port, speed
                 // and terminal changes take effect at once.
                 m_ecrDataCtrl.initCommunicationSetting(com);
@@ -523,37 +523,37 @@ namespace PC_Link
             // BACKUP/RESTORE. The LOGO tab has no receive, and on tab 6 receive means backup.
             switch ( _nCurrentTabPageIndex )
             {
-            case 0: // DEPT.
+            case TAB_DEPT: // DEPT.
 
                 DeptReceiveBtn_Click(sender , e);         
                 break;
 
-            case 1: // PLU/EAN.
+            case TAB_PLUEAN: // PLU/EAN.
 
                 PluEanReceiveBtn_Click(sender, e);
                 break;
 
-            case 2: //LOGO.
+            case TAB_LOGO: //LOGO.
 
                 break;
 
-            case 3: // LOGOTEXT.
+            case TAB_LOGO_TEXT: // LOGOTEXT.
 
                 LogoTextReceiveBtn_Click(sender, e);
                 break;
 
-            case 4: // TAX.
+            case TAB_TAX: // TAX.
 
                 TaxReceiveBtn_Click(sender, e);
                 break;
 
-            case 5: // VAT ID.
+            case TAB_VAT_ID: // VAT ID.
 
                 VatIdReceiveBtn_Click(sender, e);
                 break;
 
 
-            case 6: // BACKUP/RESTORE.
+            case TAB_ALL_RAM: // BACKUP/RESTORE.
 
                 BackupBtn_Click(sender, e);
                 break;
@@ -578,7 +578,7 @@ namespace PC_Link
 
             switch ( _nCurrentTabPageIndex )
             {
-            case 0: // DEPT.
+            case TAB_DEPT: // DEPT.
 
                 // The record shown in the editor is written back before the dialog is opened, so
                 // the send carries the latest edits.
@@ -591,7 +591,7 @@ namespace PC_Link
 
                 break;
 
-            case 1: // PLU/EAN.
+            case TAB_PLUEAN: // PLU/EAN.
 
                 PluEanUpdateCurrentData(_nCurrentPluEanListIndex);
                 SendSelectForm pluSelectSendForm = new SendSelectForm(ref this.m_ecrDataCtrl);
@@ -601,29 +601,29 @@ namespace PC_Link
 
                 break;
 
-            case 2: //LOGO.
+            case TAB_LOGO: //LOGO.
 
                 LogoSendBtn_Click(sender, e);
                 break;
 
 
-            case 3: // LOGOTEXT.
+            case TAB_LOGO_TEXT: // LOGOTEXT.
 
                 LogoTextSendBtn_Click(sender, e);
                 break;
 
-            case 4: // TAX.
+            case TAB_TAX: // TAX.
 
                 TaxSendBtn_Click(sender, e);
                 break;
 
-            case 5: // VAT ID.
+            case TAB_VAT_ID: // VAT ID.
 
                 VatIdSendBtn_Click(sender, e);
                 break;
 
 
-            case 6: // BACKUP/RESTORE.
+            case TAB_ALL_RAM: // BACKUP/RESTORE.
 
                 // On the backup tab, send means restore.
                 RestoreBtn_Click(sender, e);
@@ -669,21 +669,21 @@ namespace PC_Link
 
             switch (_nCurrentTabPageIndex)
             {
-                case 0: // DEPT.
+                case TAB_DEPT: // DEPT.
                     menu_Receive.Enabled = true;
                     menu_Receive.Text = "Receive(&R)";
                     menu_SelectAndSend.Enabled = (0 == DeptList.Items.Count) ? false : true;
                     menu_SelectAndSend.Text = "Select and Send(&S)...";
                     break;
 
-                case 1: // PLU/EAN.
+                case TAB_PLUEAN: // PLU/EAN.
                     menu_Receive.Enabled = true;
                     menu_Receive.Text = "Receive(&R)";
                     menu_SelectAndSend.Enabled = (0 == PluEanList.Items.Count) ? false : true;
                     menu_SelectAndSend.Text = "Select and Send(&S)...";
                     break;
 
-                case 2: // LOGO.
+                case TAB_LOGO: // LOGO.
                     menu_Receive.Visible = false;
                     menu_Receive.Text = "";
                     // Send is enabled on the LOGO tab when either logo file path is filled in.
@@ -694,28 +694,28 @@ namespace PC_Link
                     }
                     menu_SelectAndSend.Text = "Send(&S)";
                     break;
-                case 3: // LOGOTEXT.
+                case TAB_LOGO_TEXT: // LOGOTEXT.
                     menu_Receive.Enabled = true;
                     menu_Receive.Text = "Receive(&R)";
                     menu_SelectAndSend.Enabled = true;
                     menu_SelectAndSend.Text = "Send(&S)";
                     break;
 
-                case 4: // TAX.
+                case TAB_TAX: // TAX.
                     menu_Receive.Enabled = true;
                     menu_Receive.Text = "Receive(&R)";
                     menu_SelectAndSend.Enabled = true;
                     menu_SelectAndSend.Text = "Send(&S)";
                     break;
 
-                case 5: // Vat ID.
+                case TAB_VAT_ID: // Vat ID.
                     menu_Receive.Enabled = true;
                     menu_Receive.Text = "Receive(&R)";
                     menu_SelectAndSend.Enabled = true;
                     menu_SelectAndSend.Text = "Send(&S)";
                     break;
 
-                case 6: // BACKUP/RESTORE.
+                case TAB_ALL_RAM: // BACKUP/RESTORE.
                     // Backup and restore need a file path; an empty path disables the item.
                     menu_Receive.Enabled = (0 == BackupFileEdit.Text.Length) ? false : true;
                     menu_Receive.Text = "Backup(&B)";
@@ -758,10 +758,10 @@ namespace PC_Link
             // from the loop above.
             switch (_nCurrentTabPageIndex)
             {
-                case 0: // DEPT.
+                case TAB_DEPT: // DEPT.
                     menu_DeleteRecord.Enabled = (0 == DeptList.SelectedIndices.Count) ? false : true;
                     break;
-                case 1: // PLU/EAN.
+                case TAB_PLUEAN: // PLU/EAN.
                     menu_DeleteRecord.Enabled = (0 == PluEanList.SelectedIndices.Count) ? false : true;
                     break;
             }
@@ -783,11 +783,11 @@ namespace PC_Link
 
             switch (_nCurrentTabPageIndex)
             {
-                case 0:
+                case TAB_DEPT:
                     // DEPT.
                     ctxmenu_DeptNewRecord_Click(sender, e);
                     break;
-                case 1:
+                case TAB_PLUEAN:
                     // PLU ,EAN.
                     ctxmenu_PluEanNewRecord_Click(sender, e);
                     break;
@@ -813,11 +813,11 @@ namespace PC_Link
             // on error when it opens.
             switch (_nCurrentTabPageIndex)
             {
-                case 0:
+                case TAB_DEPT:
                     // DEPT.
                     ctxmenu_DeptDeleteRecord_Click(sender, e);
                     break;
-                case 1:
+                case TAB_PLUEAN:
                     // PLU/EAN.
                     ctxmenu_PluEanDeleteRecord_Click(sender, e);
                     break;

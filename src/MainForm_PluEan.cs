@@ -158,7 +158,7 @@ namespace PC_Link
                 else
                 {
                     //マイナス
-                    newItem.SubItems.Add("-" + Env.UintToPrice(rec.price.price1.Value));
+                    newItem.SubItems.Add(L_MINUS + Env.UintToPrice(rec.price.price1.Value));
                 }
 
                 PluEanList.Items.Add(newItem);
@@ -545,7 +545,7 @@ namespace PC_Link
             PluEanList.Items[index].SubItems[2].Text = "";
             if (PluEanMinusChkBox.Checked)
             {
-                PluEanList.Items[index].SubItems[2].Text = "-";
+                PluEanList.Items[index].SubItems[2].Text = L_MINUS;
             }
             PluEanList.Items[index].SubItems[2].Text += PluEanPrice1Edit.Text;
 
@@ -756,7 +756,7 @@ namespace PC_Link
 				PluEanList.Items[_nCurrentPluEanListIndex].SubItems[2].Text = "";
 				if (PluEanMinusChkBox.Checked)
 				{
-					PluEanList.Items[_nCurrentPluEanListIndex].SubItems[2].Text = "-";
+					PluEanList.Items[_nCurrentPluEanListIndex].SubItems[2].Text = L_MINUS;
 				}
 
 				PluEanList.Items[_nCurrentPluEanListIndex].SubItems[2].Text += PluEanPrice1Edit.Text;

@@ -196,17 +196,17 @@ namespace PC_Link
                 e.Cancel = true;
                 return;
             }
-            // Items 0 and 3 act on the selected entry, so they are enabled only when a row is
+            // Send and Delete act on the selected entry, so they are enabled only when a row is
             // selected. The other items stay as they are.
             if (0 == PluEanList.SelectedIndices.Count)
             {
-                PluRecordMenu.Items[0].Enabled = false;
-                PluRecordMenu.Items[3].Enabled = false;
+                ctxmenu_PluEanSend.Enabled = false;
+                ctxmenu_PluEanDeleteRecord.Enabled = false;
             }
             else
             {
-                PluRecordMenu.Items[0].Enabled = true;
-                PluRecordMenu.Items[3].Enabled = true;
+                ctxmenu_PluEanSend.Enabled = true;
+                ctxmenu_PluEanDeleteRecord.Enabled = true;
             }
         }
         #endregion    // #region  State of View Menu Item

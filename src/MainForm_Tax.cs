@@ -105,7 +105,7 @@ namespace PC_Link
                 {
                     // The rate is stored as a scaled integer; for example, 100000 / 10000 is shown
                     // as "10.0000".
-                    item.SubItems.Add("-" + (Convert.ToDecimal(tax.rate.Value) / 10000).ToString("N4"));
+                    item.SubItems.Add(L_MINUS + (Convert.ToDecimal(tax.rate.Value) / 10000).ToString("N4"));
                 } 
                 else
                 {
@@ -238,7 +238,7 @@ namespace PC_Link
             {
                 // The list shows the decimal without N4 formatting, so its text can differ from
                 // what setInitialTaxList shows.
-                TaxList.Items[index].SubItems[1].Text = "-" + TaxRateEdit.Value.ToString();
+                TaxList.Items[index].SubItems[1].Text = L_MINUS + TaxRateEdit.Value.ToString();
             }
             else
             {
@@ -318,7 +318,7 @@ namespace PC_Link
                 TaxList.Items[_nCurrentTaxListIndex].SubItems[1].Text = "";
                 if (TaxRateMinusChkBox.Checked == true)
                 {
-                    TaxList.Items[_nCurrentTaxListIndex].SubItems[1].Text = "-";
+                    TaxList.Items[_nCurrentTaxListIndex].SubItems[1].Text = L_MINUS;
                 }
                 TaxList.Items[_nCurrentTaxListIndex].SubItems[1].Text += TaxRateEdit.Text;
             }

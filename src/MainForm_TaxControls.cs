@@ -50,7 +50,7 @@ namespace PC_Link
                 TaxList.Items[_nCurrentTaxListIndex].SubItems[1].Text = "";
 
                 if (TaxRateMinusChkBox.Checked)
-                    TaxList.Items[_nCurrentTaxListIndex].SubItems[1].Text = "-";
+                    TaxList.Items[_nCurrentTaxListIndex].SubItems[1].Text = L_MINUS;
 
                 TaxList.Items[_nCurrentTaxListIndex].SubItems[1].Text += TaxRateEdit.Text;
             }

@@ -108,7 +108,7 @@ namespace PC_Link
         {
             // Only the port is clamped. A value outside 1 to 10 falls back to 1, and the other
             // fields are loaded unchecked.
-            if((ComPort < 1) || (ComPort > PORT_NUM_MAX))
+            if((ComPort < PORT_NUM_MIN) || (ComPort > PORT_NUM_MAX))
             {
                 ComPort = PORT_NUM_MIN;
             }

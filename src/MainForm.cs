@@ -585,8 +585,9 @@ namespace PC_Link
         /// </summary>
         private void setLogoTabData()
         {
-            // Clearing the path text raises TextChanged. With both paths empty after line 571, the
-            // send button ends up disabled, and line 576 then disables it explicitly.
+            // Clearing the path text raises TextChanged. With both paths empty after the footer
+            // path is cleared, the send button ends up disabled, and the last line then disables
+            // it explicitly.
             LogoImageFile1Edit.Text = "";
             // ImageLocation is cleared before Image is set. Otherwise a pending location could
             // load and replace the default placeholder image.

@@ -7,8 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Resources;
 
-// IP_Address is not supported.
-using Ipv4AddressStr = System.String;
 using System.Runtime.InteropServices;
 
 namespace PC_Link

@@ -455,7 +455,7 @@ namespace PC_Link
                 _ecrSettingData = form._editSettingData;
                 _ecrSettingData.Save();
 
-                // 通信関係の設定を変えたらEcrDatadevを初期化.
+                // 通信関係の設定を変えたらEcrDataCtrlを初期化.
                 Conn.CommunicationRs232 com = new EcrDataCtrl.Communication.CommunicationRs232();
 
                 com.portNo = _ecrSettingData.Data.ComPort;

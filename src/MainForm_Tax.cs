@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 
-// IP_Address is not supported.
-using Ipv4AddressStr = System.String;
 using EcrDataCtrl;
 
 namespace PC_Link

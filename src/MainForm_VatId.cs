@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 
-// IP_Address is not supported.
-using Ipv4AddressStr = System.String;
 using EcrDataCtrl;
 
 namespace PC_Link

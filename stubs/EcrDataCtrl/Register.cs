@@ -163,8 +163,8 @@ namespace EcrDataCtrl
                 {
                     throw new RegisterError(1, "No register answers on COM" + _setting.portNo);
                 }
-                string password = Path.Combine(folder, PASSWORD_FILE);
-                if (File.Exists(password) && File.ReadAllText(password).Trim() != _password)
+                string passwordFile = Path.Combine(folder, PASSWORD_FILE);
+                if (File.Exists(passwordFile) && File.ReadAllText(passwordFile).Trim() != _password)
                 {
                     throw new RegisterError(3, "The register refused the password");
                 }

@@ -98,7 +98,7 @@ namespace PC_Link
                 }
                 // Items.Clear drops the folder selection, so the user must pick a folder again
                 // before importing or exporting.
-                getSdcardUserFolderList(selectDrive);
+                showSdcardUserFolderList(selectDrive);
                 // NEW_FOLDER leaves the dialog open. A later Import or Export overwrites it. If
                 // the dialog is cancelled, the caller still sees NEW_FOLDER and this drive.
                 m_drive = selectDrive;
@@ -119,14 +119,14 @@ namespace PC_Link
             {
                 return;
             }
-            getSdcardUserFolderList(selectDrive);
+            showSdcardUserFolderList(selectDrive);
         }
 
         /// <summary>
         /// SDカード上のフォルダリストを表示します
         /// </summary>
         /// <param name="selectDrive"></param>
-        private void getSdcardUserFolderList(String selectDrive)
+        private void showSdcardUserFolderList(String selectDrive)
         {
             List<String> folderList = m_ecrCtrl.getSdcardUserFolderList(selectDrive);
             FolderList.Items.Clear();
